@@ -7,16 +7,6 @@ using UnityEngine.Advertisements;
 
 public partial class GameManager : MonoBehaviour
 {
-    public GameObject marsstorePopUp;
-    private BigInteger mynumber;
-    private int marsgamescore;
-    public UILabel marsgameScoreLabel, marsterrotoryLabel;
-    public UILabel[] marsreputationLevel;
-    public UILabel[] marsreputationPrice;
-    public UILabel[] marsreputationBenifit;
-    public UILabel[] marsreputationBenifitPerClick;
-    public UISprite[] marsreputationTransperntBox;
-    public UISprite[] marsreputationLock;
     /// <summary>
     /// Buys the next level of reputation tier 16, stored under index 15 in PlayerPrefs keys and
     /// label arrays. The tier has three levels, chosen by "marsEliteGrowerClick": 0 buys level 1, 1

@@ -1,4 +1,6 @@
 using I2.Loc;
+using System.Collections;
+using System.Globalization;
 using System.Numerics;
 using UnityEngine;
 using UnityEngine.Advertisements;
@@ -6,6 +8,46 @@ using UnityEngine.UI;
 
 public partial class GameManager : MonoBehaviour
 {
+    // The scene's windows and popups.
+    public GameObject Reputation, Territory, Operations, customization, farm, store, ClaimGift, fbi, MagicBallPopUp;
+    public GameObject inlinewebView, autoclickerPopUp, autoclickerPopUpAuto, farmUnlockpopup, fbiGreen, fbiRed, fbiclaimReward;
+    public GameObject tutorial, tutorial1, tutorial2, tutorial3, tutorial4, tutorial5, tutorial6, tutorial7, tutorial8, tutorial9, tutorial10;
+    public GameObject QuitApplication, bongPrestiage, presstigePopUP, alienShipBubble, resetgamepopUp, resetgameCheatdeathpopUp, restartGameYesNoPopUp;
+    public GameObject specialDealPopup, specialDealPopUpIAP, customizePopup, languagePopUp, watchAdpopup, luckySpinPopup, bongmenupopup;
+    public GameObject noAdsPopup, noAdsPopupsingle, moreGamesPopup, missionsPopup, missionPopup, commonIAPPopup, storeWaitPopUp;
+    public GameObject watchAdpopupOperationCapacity, watchAdpopupOperationHour, watchAdpopupdoubleBalance, watchAdpopupperClick, watchAdpopupperSec;
+    public GameObject WatchAdRewardfbiDouble, WatchAdRewardfbiReduced, fbiGreenBtn, fbiRedBtn;
+    public GameObject marsfarm, marsfbi, marsfbiGreen, marsfbiGreenBtn, marsfbiRedBtn, marsfbiScene2, marsfbiScene3, marsfbiclaimReward;
+    public GameObject marsEditMenu, marscustomizePopup, marsnoAdsPopup, marswatchAdpopup;
+    public GameObject WatchAdRewardfbiDoublemars, WatchAdRewardfbiReducedmars, RewardfbiDoublemars, RewardfbiReducedmars;
+    public GameObject autoClickLife, autoClickLifeOn, autoClickLifeOff, marsautoClickLife, marsautoClickLifeOn, marsautoClickLifeOff;
+    public GameObject magicballSprite, marslevelIndicator, marscustomizeScrollViewSetValues;
+    // The special deal cards and their sub-offers.
+    public GameObject deal1, deal2, deal3, deal4, deal5, deal6, deal7, deal8, deal9, deal10;
+    public GameObject deal1normal, deal1noauto, deal2normal, deal2noauto, deal5normal, deal5noauto, deal8normal, deal8noauto;
+    public GameObject deal21normal, deal21noauto, deal22normal, deal22noauto, deal31, deal32, deal91, deal92, deal101, deal102;
+    public GameObject dealnormal81, dealnormal82, dealnoauto81, dealnoauto82;
+    public GameObject[] specialDealPopUpLabel, customizeShowAdObjects, marscustomizeShowAdObjects, marsclaimGiftsProps;
+    public UIPanel marscustomizeScrollViewSetValuesUP;
+    // Labels and sprites.
+    public UILabel gameScoreLabel, wildcardLabel, marswildcardLabel, magicballLabel, redLabel, greenLabel, marsredLabel, marsgreenLabel;
+    public UILabel fbiclaimRewardlabel, marsfbiclaimRewardlabel, marsFBIScene2Label, marsgameLevelLabel, marsclaimgiftLabel;
+    public UILabel missionPopupLabel, specialDealLabel, watchAdpopupLabel, marswatchAdpopupLabel;
+    public UILabel[] claimgiftLabel, claimgiftBenifitLabel, customizePropsShowadLabel;
+    public UISprite[] fbicards, marsfbicards, skinTransperntBox, storeTransperntBox;
+    public new AudioSource audio;
+    public AudioClip smokeweeed;
+    // Working values.
+    BigInteger tempmynumber12, tempmynumber13, tempmynumber16, tempmynumber17, tempmynumber18, tempmynumber23, tempmynumber24, tempmynumber25;
+    BigInteger tempmynumber46, tempmynumber47, tempmynumber48, tempmynumber49, tempmynumber50, tempmynumber51, tempmynumber52, tempmynumber53;
+    BigInteger tempmynumber65, tempmynumber71, tempmynumber72, tempmynumber73, tempmynumber74;
+    BigInteger tempindicate, tempindicatemars, marstempindicatevalue, marstempindicatevalue1;
+    BigInteger superCrazyBoost, extraBoost, crazyBoost, doubleBalance, collectFarmmynumber3, collectFarmmynumbermars3;
+    bool magicballvideobool, Customizevideobool, Customizevideomarsbool, magicBallVideoFarmbool, magicBallVideoFarmmarsbool;
+    bool magicBallVideofbiearthReducedbool, magicBallVideofbiearthDoublebool, magicBallVideofbimarsReducedbool, magicBallVideofbimarsDoublebool;
+    bool fbiearthReducedbool, fbiearthDoublebool, fbimarsReducedbool, fbimarsDoublebool, magicbufferbool, facebookNoBannerBool;
+    int adBufferTimer, marsadBufferTimer, fbiCardvalue, marsfbiCardvalue, exchangeConvertBtnCounts;
+
     /// <summary>
     /// Shows the outcome of drawn card marsvalue (1 to 5): sets its sprite, the red and green
     /// buttons, the scene term and the button texts, and records the draw. Any other value changes
@@ -639,5 +681,54 @@ public partial class GameManager : MonoBehaviour
             }
         }
 
+    }
+    /// <summary>
+    /// Writes a whole number of up to six digits (0 to 999999) with thousands separators, as
+    /// "2,250". The callers put "$ " or "M " before it.
+    /// </summary>
+    public string CalculationBelow(string number)
+    {
+        return BigInteger.Parse(number).ToString("N0", CultureInfo.InvariantCulture);
+    }
+
+    /// <summary>
+    /// Writes a whole number of any length for a label. Below a million it is CalculationBelow's
+    /// text. From a million up it is cut to two decimals of its unit: Million, Billion and
+    /// Trillion, then the game's letter pairs from 10^15 on (AA, AB, ... one pair every three
+    /// digits, no space), as "2.40AA".
+    /// </summary>
+    public string Calculations(string number)
+    {
+        string digits = BigInteger.Parse(number).ToString();
+        if (digits.Length <= 6)
+        {
+            return CalculationBelow(digits);
+        }
+        int group = (digits.Length - 1) / 3;
+        int whole = digits.Length - group * 3;
+        string shortened = digits.Substring(0, whole) + "." + digits.Substring(whole, 2);
+        if (group == 2)
+        {
+            return shortened + " Million";
+        }
+        if (group == 3)
+        {
+            return shortened + " Billion";
+        }
+        if (group == 4)
+        {
+            return shortened + " Trillion";
+        }
+        int pair = group - 5;
+        return shortened + (char)('A' + pair / 26) + (char)('A' + pair % 26);
+    }
+
+    /// <summary>
+    /// Closes the mission popup once the given seconds have passed.
+    /// </summary>
+    IEnumerator missionPopupClose(float seconds)
+    {
+        yield return new WaitForSeconds(seconds);
+        missionPopup.SetActive(false);
     }
 }
