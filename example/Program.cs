@@ -63,12 +63,16 @@ public static class Program
             }
         }
         Console.WriteLine("changed:");
-        foreach (KeyValuePair<string, string> entry in scene.State())
+        SortedDictionary<string, string> after = scene.State();
+        foreach (bool prefs in new[] { true, false })
         {
-            string old;
-            if (!before.TryGetValue(entry.Key, out old) || old != entry.Value)
+            foreach (KeyValuePair<string, string> entry in after)
             {
-                Console.WriteLine(entry.Key.StartsWith("pref ") ? entry.Key.Substring(5) + "=" + entry.Value : entry.Key + " = " + entry.Value);
+                string old;
+                if (entry.Key.StartsWith("pref ") == prefs && (!before.TryGetValue(entry.Key, out old) || old != entry.Value))
+                {
+                    Console.WriteLine(prefs ? entry.Key.Substring(5) + "=" + entry.Value : entry.Key + " = " + entry.Value);
+                }
             }
         }
         return 0;

@@ -72,6 +72,10 @@ public class Scene
         GameObject gameObject = new GameObject(name);
         gameObject.SetActive(false);
         objects.Add(new KeyValuePair<string, GameObject>(name, gameObject));
+        if (name == "magicballSprite")
+        {
+            gameObject.AddComponent<UI2DSpriteAnimation>();
+        }
         if (type == typeof(GameObject))
         {
             return gameObject;
@@ -79,10 +83,6 @@ public class Scene
         if (type == typeof(UILabel))
         {
             gameObject.AddComponent<Localize>();
-        }
-        if (name == "magicballSprite")
-        {
-            gameObject.AddComponent<UI2DSpriteAnimation>();
         }
         return typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(gameObject, null);
     }

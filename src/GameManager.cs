@@ -682,6 +682,7 @@ public partial class GameManager : MonoBehaviour
         }
 
     }
+
     /// <summary>
     /// Writes a whole number of up to six digits (0 to 999999) with thousands separators, as
     /// "2,250". The callers put "$ " or "M " before it.

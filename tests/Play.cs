@@ -44,3 +44,23 @@ public static class Play
         return scene.Find(name).activeSelf;
     }
 }
+
+public static class Output
+{
+    /// What the game and the stand-ins print while the action runs.
+    public static string Of(System.Action action)
+    {
+        System.IO.TextWriter console = System.Console.Out;
+        System.IO.StringWriter written = new System.IO.StringWriter();
+        System.Console.SetOut(written);
+        try
+        {
+            action();
+        }
+        finally
+        {
+            System.Console.SetOut(console);
+        }
+        return written.ToString();
+    }
+}
