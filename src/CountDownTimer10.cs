@@ -1,31 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// Counts down the magic ball's 24-hour double balance. Its starter sets counterValue and activatetimer; at zero the timer stops
-/// and clears the flag the starter set.
+/// Counts down the magic ball's 24-hour double balance.
 /// </summary>
-public class CountDownTimer10 : MonoBehaviour
+public class CountDownTimer10 : CountDown<CountDownTimer10>
 {
-    public static CountDownTimer10 instance;
-    public float counterValue;
-    public bool activatetimer;
-
-    void Awake()
+    protected override void TimeUp()
     {
-        instance = this;
-    }
-
-    void Update()
-    {
-        if (activatetimer)
-        {
-            counterValue -= Time.deltaTime;
-            if (counterValue <= 0)
-            {
-                counterValue = 0;
-                activatetimer = false;
-                PlayerPrefs.SetInt("magicdoublebalanceAD", 0);
-            }
-        }
+        PlayerPrefs.SetInt("magicdoublebalanceAD", 0);
     }
 }

@@ -1,31 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// Counts down the magic ball's 24-hour operation capacity boost. Its starter sets counterValue and activatetimer; at zero the timer stops
-/// and clears the flag the starter set.
+/// Counts down the magic ball's 24-hour operation capacity boost.
 /// </summary>
-public class CountDownTimer13 : MonoBehaviour
+public class CountDownTimer13 : CountDown<CountDownTimer13>
 {
-    public static CountDownTimer13 instance;
-    public float counterValue;
-    public bool activatetimer;
-
-    void Awake()
+    protected override void TimeUp()
     {
-        instance = this;
-    }
-
-    void Update()
-    {
-        if (activatetimer)
-        {
-            counterValue -= Time.deltaTime;
-            if (counterValue <= 0)
-            {
-                counterValue = 0;
-                activatetimer = false;
-                PlayerPrefs.SetInt("magicmoneyoperationcapacity", 0);
-            }
-        }
+        PlayerPrefs.SetInt("magicmoneyoperationcapacity", 0);
     }
 }

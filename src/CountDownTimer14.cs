@@ -1,31 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// Counts down the magic ball's 24-hour operation hour boost. Its starter sets counterValue and activatetimer; at zero the timer stops
-/// and clears the flag the starter set.
+/// Counts down the magic ball's 24-hour operation hour boost.
 /// </summary>
-public class CountDownTimer14 : MonoBehaviour
+public class CountDownTimer14 : CountDown<CountDownTimer14>
 {
-    public static CountDownTimer14 instance;
-    public float counterValue;
-    public bool activatetimer;
-
-    void Awake()
+    protected override void TimeUp()
     {
-        instance = this;
-    }
-
-    void Update()
-    {
-        if (activatetimer)
-        {
-            counterValue -= Time.deltaTime;
-            if (counterValue <= 0)
-            {
-                counterValue = 0;
-                activatetimer = false;
-                PlayerPrefs.SetInt("magicmoneyoperationhour", 0);
-            }
-        }
+        PlayerPrefs.SetInt("magicmoneyoperationhour", 0);
     }
 }

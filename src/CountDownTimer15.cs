@@ -1,31 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// Counts down the magic ball's 2-hour operation capacity boost. Its starter sets counterValue and activatetimer; at zero the timer stops
-/// and clears the flag the starter set.
+/// Counts down the magic ball's 2-hour operation capacity boost.
 /// </summary>
-public class CountDownTimer15 : MonoBehaviour
+public class CountDownTimer15 : CountDown<CountDownTimer15>
 {
-    public static CountDownTimer15 instance;
-    public float counterValue;
-    public bool activatetimer;
-
-    void Awake()
+    protected override void TimeUp()
     {
-        instance = this;
-    }
-
-    void Update()
-    {
-        if (activatetimer)
-        {
-            counterValue -= Time.deltaTime;
-            if (counterValue <= 0)
-            {
-                counterValue = 0;
-                activatetimer = false;
-                PlayerPrefs.SetInt("magicmoneyoperationcapacitytwohours", 0);
-            }
-        }
+        PlayerPrefs.SetInt("magicmoneyoperationcapacitytwohours", 0);
     }
 }

@@ -1,31 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// Counts down the magic ball's 24-hour per-click boost. Its starter sets counterValue and activatetimer; at zero the timer stops
-/// and clears the flag the starter set.
+/// Counts down the magic ball's 24-hour per-click boost.
 /// </summary>
-public class CountDownTimer7 : MonoBehaviour
+public class CountDownTimer7 : CountDown<CountDownTimer7>
 {
-    public static CountDownTimer7 instance;
-    public float counterValue;
-    public bool activatetimer;
-
-    void Awake()
+    protected override void TimeUp()
     {
-        instance = this;
-    }
-
-    void Update()
-    {
-        if (activatetimer)
-        {
-            counterValue -= Time.deltaTime;
-            if (counterValue <= 0)
-            {
-                counterValue = 0;
-                activatetimer = false;
-                PlayerPrefs.SetInt("magicmoneyperclick", 0);
-            }
-        }
+        PlayerPrefs.SetInt("magicmoneyperclick", 0);
     }
 }

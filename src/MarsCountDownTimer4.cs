@@ -1,31 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// Counts down the 30-minute wait before the Mars customization video can be watched again. Its starter sets counterValue and activatetimer; at zero the timer stops
-/// and clears the flag the starter set.
+/// Counts down the 30-minute wait before the Mars customization video can be watched again.
 /// </summary>
-public class MarsCountDownTimer4 : MonoBehaviour
+public class MarsCountDownTimer4 : CountDown<MarsCountDownTimer4>
 {
-    public static MarsCountDownTimer4 instance;
-    public float counterValue;
-    public bool activatetimer;
-
-    void Awake()
+    protected override void TimeUp()
     {
-        instance = this;
-    }
-
-    void Update()
-    {
-        if (activatetimer)
-        {
-            counterValue -= Time.deltaTime;
-            if (counterValue <= 0)
-            {
-                counterValue = 0;
-                activatetimer = false;
-                PlayerPrefs.SetInt("marscustomizeShowAdBtn", 1);
-            }
-        }
+        PlayerPrefs.SetInt("marscustomizeShowAdBtn", 1);
     }
 }
