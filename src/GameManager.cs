@@ -22,6 +22,8 @@ public partial class GameManager : MonoBehaviour
     public GameObject WatchAdRewardfbiDoublemars, WatchAdRewardfbiReducedmars, RewardfbiDoublemars, RewardfbiReducedmars;
     public GameObject autoClickLife, autoClickLifeOn, autoClickLifeOff, marsautoClickLife, marsautoClickLifeOn, marsautoClickLifeOff;
     public GameObject magicballSprite, marslevelIndicator, marscustomizeScrollViewSetValues;
+    public GameObject marsClaimGift;
+    public GameObject[] marsprops;
     // The special deal cards and their sub-offers.
     public GameObject deal1, deal2, deal3, deal4, deal5, deal6, deal7, deal8, deal9, deal10;
     public GameObject deal1normal, deal1noauto, deal2normal, deal2noauto, deal5normal, deal5noauto, deal8normal, deal8noauto;
@@ -35,6 +37,7 @@ public partial class GameManager : MonoBehaviour
     public UILabel missionPopupLabel, specialDealLabel, watchAdpopupLabel, marswatchAdpopupLabel;
     public UILabel[] claimgiftLabel, claimgiftBenifitLabel, customizePropsShowadLabel;
     public UISprite[] fbicards, marsfbicards, skinTransperntBox, storeTransperntBox;
+    public UILabel operationCapacityLabel, operationHourLabel;
     public new AudioSource audio;
     public AudioClip smokeweeed;
     // Working values.
@@ -731,5 +734,646 @@ public partial class GameManager : MonoBehaviour
     {
         yield return new WaitForSeconds(seconds);
         missionPopup.SetActive(false);
+    }
+    /// <summary>
+    /// Runs once before the first frame, as Unity calls it: subscribes rewardBasedAdRewardedUserEvent
+    /// to AdMob's rewarded-video event, saves "0" under each running total the code parses before
+    /// it ever writes it, and the starting prices of the first two Mars reputation upgrades, each
+    /// only where this device has never saved it, so a fresh game does not throw.
+    /// </summary>
+    void Start()
+    {
+        Prime31.AdMob.rewardBasedAdRewardedUserEvent += rewardBasedAdRewardedUserEvent;
+        string[] totals = { "gamescore", "marsgamescore", "earnedvalue", "marsearnedvalue", "levelindicate", "marslevelindicate", "FBIscore", "marstatalreput" };
+        for (int i = 0; i < totals.Length; i++)
+        {
+            if (!PlayerPrefs.HasKey(totals[i]))
+            {
+                PlayerPrefs.SetString(totals[i], "0");
+            }
+        }
+        if (!PlayerPrefs.HasKey("marsreputationPrice0"))
+        {
+            PlayerPrefs.SetString("marsreputationPrice0", "100");
+        }
+        if (!PlayerPrefs.HasKey("marsreputationPrice1"))
+        {
+            PlayerPrefs.SetString("marsreputationPrice1", "1000");
+        }
+    }
+
+    /// <summary>
+    /// Runs every frame, as Unity calls it: moves Mars up a level once its progress reaches the
+    /// next band, then sizes the Mars level bar for the level it is on.
+    /// </summary>
+    void Update()
+    {
+        marscommonlevelCalucation();
+        marslevelCalucation();
+    }
+
+    /// <summary>
+    /// Shows Mars prop k (marsprops[k-1]) exactly when "marscurrentlevel"k is 1, for k 1 to 30,
+    /// and hides the others, so a newly unlocked prop appears. Safe to repeat.
+    /// </summary>
+    void marsPropObjects()
+    {
+        for (int i = 1; i <= 30; i++)
+        {
+            marsprops[i - 1].SetActive(PlayerPrefs.GetInt("marscurrentlevel" + i) == 1);
+        }
+    }
+
+    /// <summary>
+    /// Opens the Mars claim-gift popup, the twin of the earth ClaimGift. The caller then sets the
+    /// gift label's term and shows the gift prop inside it.
+    /// </summary>
+    void marscommonClaimReward()
+    {
+        marsClaimGift.SetActive(true);
+    }
+
+    /// <summary>
+    /// The Mars cash missions, the twin of the earth mission checks on the farm earnings: each one
+    /// whose threshold the saved Mars cash ("marsgamescore") has reached, whose mission before is
+    /// done, and while no mission cooldown runs, sets its task key, shows the mission popup with
+    /// its term for three seconds and is marked completed. Changes neither the cash nor a price.
+    /// </summary>
+    void commonCashMissionmars()
+    {
+        // threshold, completed key, mission before, task
+        string[,] missions = {
+            { "50000", "completed16", "completedmission5", "mission6task2" },
+            { "10000000000000", "completed39", "completedmission13", "mission14task1" },
+            { "10000000000000000", "completed51", "completedmission17", "mission18task1" },
+            { "1000000000000000000", "completed63", "completedmission21", "mission22task1" },
+            { "10000000000000000000000", "completed77", "completedmission25", "mission26task3" },
+            { "100000000000000000000000", "completed79", "completedmission26", "mission27task2" },
+            { "500000000000000000000000", "completed87", "completedmission29", "mission30task1" },
+            { "100000000000000000000000000", "completed98", "completedmission32", "mission33task3" },
+        };
+        for (int i = 0; i < missions.GetLength(0); i++)
+        {
+            if (BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) >= BigInteger.Parse(missions[i, 0]) && PlayerPrefs.GetInt(missions[i, 1]) == 0
+                && PlayerPrefs.GetInt(missions[i, 2]) == 1 && PlayerPrefs.GetInt("missionNexttimerbuffer") <= 0)
+            {
+                PlayerPrefs.SetInt("completed" + missions[i, 3], 1);
+                missionPopup.SetActive(true);
+                missionPopupLabel.gameObject.GetComponent<Localize>().Term = "Missions/" + missions[i, 3];
+                StartCoroutine(missionPopupClose(3f));
+                PlayerPrefs.SetInt(missions[i, 1], 1);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The shared reputation refresh: shows the saved Mars reputation total ("marstatalreput") on
+    /// the territory label. It reads the total and writes no key, and reads no price.
+    /// </summary>
+    void marscommonReputation()
+    {
+        marsterrotoryLabel.text = "M " + Calculations(PlayerPrefs.GetString("marstatalreput"));
+    }
+
+    /// <summary>
+    /// Result callback for the Unity Ads video of the earth FBI double offer ("fbiearth"), the twin
+    /// of the AdMob reward for magicBallVideofbiearthDoublebool. On Finished, card 2 shows its
+    /// sprite, only the green button, and the 50% amount of gamescore on the red, green and claim
+    /// labels; the double panel opens and fbiearthDoublebool is set. Other card values set up only
+    /// the panel and the flag. Skipped only clears adBufferTimer; Failed changes nothing.
+    /// </summary>
+    void HandleShowResultfbiearthDouble(ShowResult result)
+    {
+        switch (result)
+        {
+            case ShowResult.Finished:
+                {
+                    if (fbiCardvalue == 2)
+                    {
+                        fbicards[1].spriteName = "2";
+                        fbicards[5].spriteName = "2";
+                        // Card 2 hides the pay button and offers only the claim. Red and green show the
+                        // same 50%, for example 500 on a balance of 1000.
+                        fbiRedBtn.SetActive(false);
+                        fbiGreenBtn.SetActive(true);
+                        tempmynumber48 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")), BigInteger.Parse("50"));
+                        tempmynumber49 = BigInteger.Divide(tempmynumber48, BigInteger.Parse("100"));
+                        wildcardLabel.text = "X " + PlayerPrefs.GetInt("wildcards");
+                        PlayerPrefs.SetInt("trackfbi2", 1);
+
+                        if (LocalizationManager.CurrentLanguageCode == "en")
+                        {
+                            redLabel.text = "Pay Penalty $ " + Calculations(tempmynumber49.ToString());
+                            // The chained assignment gives greenLabel and fbiclaimRewardlabel the same
+                            // text.
+                            greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations(tempmynumber49.ToString());
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "es")
+                        {
+                            redLabel.text = "Penalización salaria $ " + Calculations(tempmynumber49.ToString());
+                            greenLabel.text = fbiclaimRewardlabel.text = "RECLAMAR UNA\nBONIFICACIÓN DEL 50%\n $ " + Calculations(tempmynumber49.ToString());
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "de")
+                        {
+                            redLabel.text = "Strafe zahlen $ " + Calculations(tempmynumber49.ToString());
+                            greenLabel.text = fbiclaimRewardlabel.text = "BEANSPRUCHE 50% BONUS\n $ " + Calculations(tempmynumber49.ToString());
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "fr")
+                        {
+                            redLabel.text = "Pénalité salariale $ " + Calculations(tempmynumber49.ToString());
+                            greenLabel.text = fbiclaimRewardlabel.text = "RÉCLAMEZ 50% DE BONUS\n $ " + Calculations(tempmynumber49.ToString());
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "zh")
+                        {
+                            redLabel.text = "Pay Penalty $ " + Calculations(tempmynumber49.ToString());
+                            greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations(tempmynumber49.ToString());
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "ru")
+                        {
+                            redLabel.text = "Заплатить штра $ " + Calculations(tempmynumber49.ToString());
+                            greenLabel.text = fbiclaimRewardlabel.text = "ПРЕТЕНЗИЯ 50% БОНУС\n $ " + Calculations(tempmynumber49.ToString());
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "pl")
+                        {
+                            redLabel.text = "Pay Penalty $ " + Calculations(tempmynumber49.ToString());
+                            greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations(tempmynumber49.ToString());
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "pt")
+                        {
+                            redLabel.text = "Pagar Penalidade $ " + Calculations(tempmynumber49.ToString());
+                            greenLabel.text = fbiclaimRewardlabel.text = "REIVINDICAR 50% DE BÓNUS\n $ " + Calculations(tempmynumber49.ToString());
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "nl")
+                        {
+                            redLabel.text = "Pay Penalty $ " + Calculations(tempmynumber49.ToString());
+                            greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations(tempmynumber49.ToString());
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "it")
+                        {
+                            redLabel.text = "Pay Penalty $ " + Calculations(tempmynumber49.ToString());
+                            greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations(tempmynumber49.ToString());
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "ko")
+                        {
+                            redLabel.text = "Pay Penalty $ " + Calculations(tempmynumber49.ToString());
+                            greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations(tempmynumber49.ToString());
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "tr")
+                        {
+                            redLabel.text = "Pay Penalty $ " + Calculations(tempmynumber49.ToString());
+                            greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations(tempmynumber49.ToString());
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "ar")
+                        {
+                            redLabel.text = "Pay Penalty $ " + Calculations(tempmynumber49.ToString());
+                            greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations(tempmynumber49.ToString());
+                        }
+                    }
+                    WatchAdRewardfbiDouble.SetActive(true);
+                    fbiearthDoublebool = true;
+                    adBufferTimer = 0;
+                    break;
+                }
+            case ShowResult.Skipped:
+                {
+                    Debug.LogWarning("Video was skipped.");
+                    adBufferTimer = 0;
+                    break;
+                }
+            case ShowResult.Failed:
+                {
+                    Debug.LogError("Video failed to show.");
+                    break;
+                }
+        }
+    }
+
+    /// <summary>
+    /// Result callback for the Unity Ads video of the Mars FBI reduced offer ("fbimars"), the twin
+    /// of the AdMob reward for magicBallVideofbimarsReducedbool. On Finished, card 1, 4 or 5 shows
+    /// its sprite, both buttons, and the 35%, 10% or 20% amount of marsgamescore against 5, 2 or 3
+    /// wildcards; the reduced panel opens and fbimarsReducedbool is set. Skipped only clears
+    /// adBufferTimer; Failed changes nothing.
+    /// </summary>
+    void HandleShowResultfbimarsReduced(ShowResult result)
+    {
+        switch (result)
+        {
+            case ShowResult.Finished:
+                {
+                    if (marsfbiCardvalue == 1)
+                    {
+                        marsfbicards[0].spriteName = "1";
+                        marsfbicards[5].spriteName = "1";
+                        marsfbiRedBtn.SetActive(true);
+                        marsfbiGreenBtn.SetActive(true);
+
+                        // The Mars versions compute from marsgamescore but share the wildcards count with
+                        // earth, and reuse the same temp fields as the earth branches.
+                        tempmynumber46 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("35"));
+                        tempmynumber47 = BigInteger.Divide(tempmynumber46, BigInteger.Parse("100"));
+
+                        marswildcardLabel.text = "X " + PlayerPrefs.GetInt("wildcards");
+
+                        // A separate marstrackfbi key keeps the Mars draw apart from the earth one.
+                        PlayerPrefs.SetInt("marstrackfbi1", 1);
+
+                        if (LocalizationManager.CurrentLanguageCode == "en")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
+                            marsgreenLabel.text = "Pay 5 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "es")
+                        {
+                            marsredLabel.text = "Penalización salaria M " + Calculations(tempmynumber47.ToString());
+                            marsgreenLabel.text = "Pagar 5 Comodines";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "de")
+                        {
+                            marsredLabel.text = "Strafe zahlen M " + Calculations(tempmynumber47.ToString());
+                            marsgreenLabel.text = "Bezahle 5 Sonderberechtigungen";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "fr")
+                        {
+                            marsredLabel.text = "Pénalité salariale M " + Calculations(tempmynumber47.ToString());
+                            marsgreenLabel.text = "Payez 5 Cartes sauvages";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "zh")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
+                            marsgreenLabel.text = "Pay 5 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "ru")
+                        {
+                            marsredLabel.text = "Заплатить штра M " + Calculations(tempmynumber47.ToString());
+                            marsgreenLabel.text = "Заплати 5 подстановочных знака";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "pl")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
+                            marsgreenLabel.text = "Pay 5 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "pt")
+                        {
+                            marsredLabel.text = "Pagar Penalidade M " + Calculations(tempmynumber47.ToString());
+                            marsgreenLabel.text = "Pague 5 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "nl")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
+                            marsgreenLabel.text = "Pay 5 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "it")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
+                            marsgreenLabel.text = "Pay 5 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "ko")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
+                            marsgreenLabel.text = "Pay 5 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "tr")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
+                            marsgreenLabel.text = "Pay 5 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "ar")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
+                            marsgreenLabel.text = "Pay 5 Wildcard";
+                        }
+                    }
+                    else if (marsfbiCardvalue == 4)
+                    {
+                        marsfbicards[3].spriteName = "4";
+                        marsfbicards[5].spriteName = "4";
+                        marsfbiRedBtn.SetActive(true);
+                        marsfbiGreenBtn.SetActive(true);
+
+                        tempmynumber50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("10"));
+                        tempmynumber51 = BigInteger.Divide(tempmynumber50, BigInteger.Parse("100"));
+                        marswildcardLabel.text = "X " + PlayerPrefs.GetInt("wildcards");
+                        PlayerPrefs.SetInt("marstrackfbi4", 1);
+
+                        if (LocalizationManager.CurrentLanguageCode == "en")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
+                            marsgreenLabel.text = "Pay 2 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "es")
+                        {
+                            marsredLabel.text = "Penalización salaria M " + Calculations(tempmynumber51.ToString());
+                            marsgreenLabel.text = "Pagar 2 Comodines";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "de")
+                        {
+                            marsredLabel.text = "Strafe zahlen M " + Calculations(tempmynumber51.ToString());
+                            marsgreenLabel.text = "Bezahle 2 Sonderberechtigungen";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "fr")
+                        {
+                            marsredLabel.text = "Pénalité salariale M " + Calculations(tempmynumber51.ToString());
+                            marsgreenLabel.text = "Payez 2 Cartes sauvagess";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "zh")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
+                            marsgreenLabel.text = "Pay 2 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "ru")
+                        {
+                            marsredLabel.text = "Заплатить штра M " + Calculations(tempmynumber51.ToString());
+                            marsgreenLabel.text = "Заплати 2 подстановочных знака";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "pl")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
+                            marsgreenLabel.text = "Pay 2 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "pt")
+                        {
+                            marsredLabel.text = "Pagar Penalidade M " + Calculations(tempmynumber51.ToString());
+                            marsgreenLabel.text = "Pague 2 Wild Cards";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "nl")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
+                            marsgreenLabel.text = "Pay 2 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "it")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
+                            marsgreenLabel.text = "Pay 2 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "ko")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
+                            marsgreenLabel.text = "Pay 2 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "tr")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
+                            marsgreenLabel.text = "Pay 2 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "ar")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
+                            marsgreenLabel.text = "Pay 2 Wildcard";
+                        }
+                    }
+                    else if (marsfbiCardvalue == 5)
+                    {
+                        marsfbicards[4].spriteName = "5";
+                        marsfbicards[5].spriteName = "5";
+                        marsfbiRedBtn.SetActive(true);
+                        marsfbiGreenBtn.SetActive(true);
+
+                        tempmynumber52 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("20"));
+                        tempmynumber53 = BigInteger.Divide(tempmynumber52, BigInteger.Parse("100"));
+                        marswildcardLabel.text = "X " + PlayerPrefs.GetInt("wildcards");
+                        PlayerPrefs.SetInt("marstrackfbi5", 1);
+
+                        if (LocalizationManager.CurrentLanguageCode == "en")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
+                            marsgreenLabel.text = "Pay 3 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "es")
+                        {
+                            marsredLabel.text = "Penalización salaria M " + Calculations(tempmynumber53.ToString());
+                            marsgreenLabel.text = "Pagar 3 Comodines";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "de")
+                        {
+                            marsredLabel.text = "Strafe zahlen M " + Calculations(tempmynumber53.ToString());
+                            marsgreenLabel.text = "Bezahle 3 Sonderberechtigungen";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "fr")
+                        {
+                            marsredLabel.text = "Pénalité salariale M " + Calculations(tempmynumber53.ToString());
+                            marsgreenLabel.text = "Payez 3 Cartes sauvagess";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "zh")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
+                            marsgreenLabel.text = "Pay 3 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "ru")
+                        {
+                            marsredLabel.text = "Заплатить штра M " + Calculations(tempmynumber53.ToString());
+                            marsgreenLabel.text = "Заплати 3 подстановочных знака";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "pl")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
+                            marsgreenLabel.text = "Pay 3 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "pt")
+                        {
+                            marsredLabel.text = "Pagar Penalidade M " + Calculations(tempmynumber53.ToString());
+                            marsgreenLabel.text = "Pague 3 Wild Cards";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "nl")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
+                            marsgreenLabel.text = "Pay 3 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "it")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
+                            marsgreenLabel.text = "Pay 3 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "ko")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
+                            marsgreenLabel.text = "Pay 3 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "tr")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
+                            marsgreenLabel.text = "Pay 3 Wildcard";
+                        }
+
+                        if (LocalizationManager.CurrentLanguageCode == "ar")
+                        {
+                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
+                            marsgreenLabel.text = "Pay 3 Wildcard";
+                        }
+                    }
+
+                    WatchAdRewardfbiReducedmars.SetActive(true);
+                    fbimarsReducedbool = true;
+                    adBufferTimer = 0;
+                    break;
+                }
+            case ShowResult.Skipped:
+                {
+                    Debug.LogWarning("Video was skipped.");
+                    adBufferTimer = 0;
+                    break;
+                }
+            case ShowResult.Failed:
+                {
+                    Debug.LogError("Video failed to show.");
+                    break;
+                }
+        }
+    }
+
+    /// <summary>
+    /// The earth farm's double-harvest video button. Clears the nine video flags, then shows an
+    /// AdMob rewarded video if one is loaded (its reward pays through magicBallVideoFarmbool), else
+    /// the Unity Ads placement "doublefarmearth" with HandleShowResultFarm, else the no-ads popup.
+    /// </summary>
+    public void magicBallVideoFarmClick()
+    {
+        magicballvideobool = false;
+        magicBallVideoFarmbool = false;
+        Customizevideobool = false;
+        Customizevideomarsbool = false;
+        magicBallVideoFarmmarsbool = false;
+        magicBallVideofbiearthReducedbool = false;
+        magicBallVideofbiearthDoublebool = false;
+        magicBallVideofbimarsReducedbool = false;
+        magicBallVideofbimarsDoublebool = false;
+
+        if (Prime31.AdMob.isRewardBasedAdReady())
+        {
+            Prime31.AdMob.showRewardBasedAd();
+            magicBallVideoFarmbool = true;
+        }
+        else
+        {
+            if (Advertisement.IsReady("doublefarmearth"))
+            {
+                ShowOptions options = new ShowOptions();
+                options.resultCallback = HandleShowResultFarm;
+                Advertisement.Show("doublefarmearth", options);
+            }
+            else
+            {
+                noAdsPopup.SetActive(true);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The Mars customization view's video button. Clears the nine video flags, then shows an
+    /// AdMob rewarded video if one is loaded (its reward pays through Customizevideomarsbool), else
+    /// the Unity Ads placement "customizemars" with marsHandleCustomizeShowResult, else the Mars
+    /// no-ads popup.
+    /// </summary>
+    public void marsCustomizevideoClick()
+    {
+        magicballvideobool = false;
+        magicBallVideoFarmbool = false;
+        Customizevideobool = false;
+        Customizevideomarsbool = false;
+        magicBallVideoFarmmarsbool = false;
+        magicBallVideofbiearthReducedbool = false;
+        magicBallVideofbiearthDoublebool = false;
+        magicBallVideofbimarsReducedbool = false;
+        magicBallVideofbimarsDoublebool = false;
+
+        if (Prime31.AdMob.isRewardBasedAdReady())
+        {
+            Prime31.AdMob.showRewardBasedAd();
+            Customizevideomarsbool = true;
+        }
+        else
+        {
+            if (Advertisement.IsReady("customizemars"))
+            {
+                ShowOptions options = new ShowOptions();
+                options.resultCallback = marsHandleCustomizeShowResult;
+                Advertisement.Show("customizemars", options);
+            }
+            else
+            {
+                marsnoAdsPopup.SetActive(true);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Redraws the earth operations (oil well) boost labels from the saved 2-hour boost flags:
+    /// the capacity label shows "+ 25 %" while magicmoneyoperationcapacitytwohours is 1 and the
+    /// per-hour label while magicmoneyoperationhourtwohours is 1; each shows "+ 0 %" otherwise.
+    /// </summary>
+    void commonlabeloperationvalues()
+    {
+        if (PlayerPrefs.GetInt("magicmoneyoperationcapacitytwohours") == 1)
+        {
+            operationCapacityLabel.text = "+ 25 %";
+        }
+        else
+        {
+            operationCapacityLabel.text = "+ 0 %";
+        }
+        if (PlayerPrefs.GetInt("magicmoneyoperationhourtwohours") == 1)
+        {
+            operationHourLabel.text = "+ 25 %";
+        }
+        else
+        {
+            operationHourLabel.text = "+ 0 %";
+        }
+    }
+
+    /// <summary>
+    /// Closes the Mars customization view (marsEditMenu), as the earth one is the customization
+    /// object.
+    /// </summary>
+    public void marsCustomizeClose()
+    {
+        marsEditMenu.SetActive(false);
     }
 }
