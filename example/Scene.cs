@@ -17,7 +17,7 @@ public class Scene
         { "marsclaimGiftsProps", 30 }, { "skinTransperntBox", 5 }, { "storeTransperntBox", 17 },
         { "specialDealPopUpLabel", 21 }, { "marsreputationLevel", 29 }, { "marsreputationPrice", 29 },
         { "marsreputationBenifit", 29 }, { "marsreputationBenifitPerClick", 29 }, { "marsreputationTransperntBox", 29 },
-        { "marsreputationLock", 29 }, { "marsprops", 30 },
+        { "marsreputationLock", 29 }, { "marsprops", 30 }, { "earthprops", 30 },
     };
 
     public readonly GameManager game;

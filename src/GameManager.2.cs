@@ -804,9 +804,7 @@ public partial class GameManager : MonoBehaviour
                         deal2noauto.SetActive(true);
                         deal21noauto.SetActive(false);
                         deal22noauto.SetActive(true);
-                        // On the low-memory layout the remaining sub-offer is moved to y = +170,
-                        // while the high-memory layout above uses -170.
-                        deal22noauto.transform.localPosition = new Vector3(0f, 170f, 0f);
+                        deal22noauto.transform.localPosition = new Vector3(0f, -170f, 0f);
                         specialDealLabel.gameObject.GetComponent<Localize>().Term = "Extras/specialdeal";
                     }
                 }

@@ -24,6 +24,8 @@ public partial class GameManager : MonoBehaviour
     public GameObject magicballSprite, marslevelIndicator, marscustomizeScrollViewSetValues;
     public GameObject marsClaimGift;
     public GameObject[] marsprops;
+    public GameObject dayskin, latenightskin, snowydayskin, latesnowynightskin;
+    public GameObject[] earthprops;
     // The special deal cards and their sub-offers.
     public GameObject deal1, deal2, deal3, deal4, deal5, deal6, deal7, deal8, deal9, deal10;
     public GameObject deal1normal, deal1noauto, deal2normal, deal2noauto, deal5normal, deal5noauto, deal8normal, deal8noauto;
@@ -37,7 +39,7 @@ public partial class GameManager : MonoBehaviour
     public UILabel missionPopupLabel, specialDealLabel, watchAdpopupLabel, marswatchAdpopupLabel;
     public UILabel[] claimgiftLabel, claimgiftBenifitLabel, customizePropsShowadLabel;
     public UISprite[] fbicards, marsfbicards, skinTransperntBox, storeTransperntBox;
-    public UILabel operationCapacityLabel, operationHourLabel;
+    public UILabel operationCapacityLabel, operationHourLabel, marsExchangeLabel;
     public new AudioSource audio;
     public AudioClip smokeweeed;
     // Working values.
@@ -1375,5 +1377,85 @@ public partial class GameManager : MonoBehaviour
     public void marsCustomizeClose()
     {
         marsEditMenu.SetActive(false);
+    }
+
+    /// <summary>
+    /// Shows the earth skin whose showunlock key is 1 (day, late night, snowy day or late snowy
+    /// night) and hides the other three. The callers save the four keys first, with exactly one
+    /// at 1.
+    /// </summary>
+    void ShowWhichSkin()
+    {
+        dayskin.SetActive(PlayerPrefs.GetInt("showunlockdayskin") == 1);
+        latenightskin.SetActive(PlayerPrefs.GetInt("showunlocklatenightskin") == 1);
+        snowydayskin.SetActive(PlayerPrefs.GetInt("showunlocksnowydayskin") == 1);
+        latesnowynightskin.SetActive(PlayerPrefs.GetInt("showunlocklatesnowynightskin") == 1);
+    }
+
+    /// <summary>
+    /// Shows earth prop k (earthprops[k-1]) exactly when currentlevelk is 1 and hides it
+    /// otherwise. The show-ad buttons are left as the caller set them.
+    /// </summary>
+    void earthPropObjects()
+    {
+        for (int i = 0; i < earthprops.Length; i++)
+        {
+            earthprops[i].SetActive(PlayerPrefs.GetInt("currentlevel" + (i + 1)) == 1);
+        }
+    }
+
+    /// <summary>
+    /// Opens the earth gift popup with the labels the caller prepared.
+    /// </summary>
+    void commonClaimReward()
+    {
+        ClaimGift.SetActive(true);
+    }
+
+    /// <summary>
+    /// Switches on the bonus that owned earth props give by saving earthpropsbonus as 1. Saving
+    /// the same value again changes nothing, so a repeated restore is safe.
+    /// </summary>
+    void earthPropsBonusActivate()
+    {
+        PlayerPrefs.SetInt("earthpropsbonus", 1);
+    }
+
+    /// <summary>
+    /// Runs first on every deal and skin purchase: closes the result popup of an earlier
+    /// purchase, so only this purchase's result is shown. specialDealPopup stays as it is.
+    /// </summary>
+    void specialDealPopupCommon()
+    {
+        specialDealPopUpIAP.SetActive(false);
+    }
+
+    /// <summary>
+    /// Runs each time the special deal popup opens: moves the saved stage on by one for the next
+    /// opening, specialdealoffercloseoncechristmas up to 6 while the seasonal deal is on, else
+    /// specialdealoffercloseonce up to 4. The cards and heading already shown are left as they are.
+    /// </summary>
+    void specialDealCommon()
+    {
+        if (PlayerPrefs.GetInt("showchristmasdeal") == 1)
+        {
+            if (PlayerPrefs.GetInt("specialdealoffercloseoncechristmas") < 6)
+            {
+                PlayerPrefs.SetInt("specialdealoffercloseoncechristmas", PlayerPrefs.GetInt("specialdealoffercloseoncechristmas") + 1);
+            }
+        }
+        else if (PlayerPrefs.GetInt("specialdealoffercloseonce") < 4)
+        {
+            PlayerPrefs.SetInt("specialdealoffercloseonce", PlayerPrefs.GetInt("specialdealoffercloseonce") + 1);
+        }
+    }
+
+    /// <summary>
+    /// Shows the exchange share that step exchangeConvertBtnCounts (1 to 21) holds: step 1 is
+    /// 0 %, each step adds 5 %, so step 21 is 100 %.
+    /// </summary>
+    void marsExchangeConvetUPCommonClick()
+    {
+        marsExchangeLabel.text = ((exchangeConvertBtnCounts - 1) * 5) + " %";
     }
 }
