@@ -312,7 +312,7 @@ public partial class GameManager : MonoBehaviour
 					// The per-click value is recomputed after the boost flags are set, so the new
 					// rate includes the boost.
 					updateExtra ();
-					commonlabelterrotriesvalues ();
+					commonlabelterritoryvalues ();
 					// This key is zeroed here and then overwritten with 7200 a few lines below, so
 					// only the later value is saved.
 					PlayerPrefs.SetInt ("magicperclicktwohoursmoney", 0);

@@ -39,7 +39,7 @@ public partial class GameManager : MonoBehaviour
     public UILabel missionPopupLabel, specialDealLabel, watchAdpopupLabel, marswatchAdpopupLabel;
     public UILabel[] claimgiftLabel, claimgiftBenifitLabel, customizePropsShowadLabel;
     public UISprite[] fbicards, marsfbicards, skinTransperntBox, storeTransperntBox;
-    public UILabel operationCapacityLabel, operationHourLabel, marsExchangeLabel;
+    public UILabel operationCapacityLabel, operationHourLabel, marsExchangeLabel, terrotoryLabel, perclickLabel;
     public new AudioSource audio;
     public AudioClip smokeweeed;
     // Working values.
@@ -746,7 +746,8 @@ public partial class GameManager : MonoBehaviour
     void Start()
     {
         Prime31.AdMob.rewardBasedAdRewardedUserEvent += rewardBasedAdRewardedUserEvent;
-        string[] totals = { "gamescore", "marsgamescore", "earnedvalue", "marsearnedvalue", "levelindicate", "marslevelindicate", "FBIscore", "marstatalreput" };
+        string[] totals = { "gamescore", "marsgamescore", "earnedvalue", "marsearnedvalue", "levelindicate", "marslevelindicate", "FBIscore", "marstatalreput",
+            "tatalreput", "moneyperclick", "extrapersec", "extraperclick" };
         for (int i = 0; i < totals.Length; i++)
         {
             if (!PlayerPrefs.HasKey(totals[i]))
@@ -1313,7 +1314,7 @@ public partial class GameManager : MonoBehaviour
     /// the Unity Ads placement "customizemars" with marsHandleCustomizeShowResult, else the Mars
     /// no-ads popup.
     /// </summary>
-    public void marsCustomizevideoClick()
+    public void marsmagicBallVideoCustomizeClick()
     {
         magicballvideobool = false;
         magicBallVideoFarmbool = false;
@@ -1457,5 +1458,138 @@ public partial class GameManager : MonoBehaviour
     void marsExchangeConvetUPCommonClick()
     {
         marsExchangeLabel.text = ((exchangeConvertBtnCounts - 1) * 5) + " %";
+    }
+
+    /// <summary>
+    /// Recomputes the per-second extra from the territories, saved under "extrapersec": 25% of the
+    /// territory income "tatalreput" while the 2-hour boost "magicmoneyterrotriestwohours" is 1,
+    /// else 0. For example, 1234 a second gives an extra of 308.
+    /// </summary>
+    public void FuntimerExtra()
+    {
+        if (PlayerPrefs.GetInt("magicmoneyterrotriestwohours") == 1)
+        {
+            BigInteger extra = BigInteger.Divide(BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("tatalreput")), BigInteger.Parse("25")), BigInteger.Parse("100"));
+            PlayerPrefs.SetString("extrapersec", extra.ToString());
+        }
+        else
+        {
+            PlayerPrefs.SetString("extrapersec", "0");
+        }
+    }
+
+    /// <summary>
+    /// Recomputes the per-click extra, saved under "extraperclick": 25% of the money per click
+    /// "moneyperclick" while the 2-hour boost "magicmoneyperclicktwohours" is 1, else 0.
+    /// </summary>
+    public void updateExtra()
+    {
+        if (PlayerPrefs.GetInt("magicmoneyperclicktwohours") == 1)
+        {
+            BigInteger extra = BigInteger.Divide(BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("moneyperclick")), BigInteger.Parse("25")), BigInteger.Parse("100"));
+            PlayerPrefs.SetString("extraperclick", extra.ToString());
+        }
+        else
+        {
+            PlayerPrefs.SetString("extraperclick", "0");
+        }
+    }
+
+    /// <summary>
+    /// Redraws the territory income labels: the money a second (territory income plus its extra)
+    /// and the money a click (money per click plus its extra), each as "$ " and the number.
+    /// </summary>
+    void commonlabelterritoryvalues()
+    {
+        BigInteger persec = BigInteger.Parse(PlayerPrefs.GetString("tatalreput")) + BigInteger.Parse(PlayerPrefs.GetString("extrapersec"));
+        terrotoryLabel.text = "$ " + Calculations(persec.ToString());
+        BigInteger perclick = BigInteger.Parse(PlayerPrefs.GetString("moneyperclick")) + BigInteger.Parse(PlayerPrefs.GetString("extraperclick"));
+        perclickLabel.text = "$ " + Calculations(perclick.ToString());
+    }
+
+    /// <summary>
+    /// The magic-ball popup's watch button. The offer that MagicBallClick showed at stage N is paid
+    /// at stage N+1, so the stage "magicautoclickonce" moves on before the AdMob video, whose
+    /// reward comes through magicballvideobool. There is no Unity Ads callback for it, so without
+    /// a loaded AdMob video the no-ads popup opens.
+    /// </summary>
+    public void magicBallVideoClick()
+    {
+        magicballvideobool = false;
+        magicBallVideoFarmbool = false;
+        Customizevideobool = false;
+        Customizevideomarsbool = false;
+        magicBallVideoFarmmarsbool = false;
+        magicBallVideofbiearthReducedbool = false;
+        magicBallVideofbiearthDoublebool = false;
+        magicBallVideofbimarsReducedbool = false;
+        magicBallVideofbimarsDoublebool = false;
+
+        if (Prime31.AdMob.isRewardBasedAdReady())
+        {
+            PlayerPrefs.SetInt("magicautoclickonce", PlayerPrefs.GetInt("magicautoclickonce") + 1);
+            Prime31.AdMob.showRewardBasedAd();
+            magicballvideobool = true;
+        }
+        else
+        {
+            noAdsPopup.SetActive(true);
+        }
+    }
+
+    /// <summary>
+    /// The earth customization video: the AdMob video unlocks the next locked prop through
+    /// Customizevideobool. There is no Unity Ads callback for it, so without a loaded AdMob video
+    /// the no-ads popup opens.
+    /// </summary>
+    public void magicBallVideoCustomizeClick()
+    {
+        magicballvideobool = false;
+        magicBallVideoFarmbool = false;
+        Customizevideobool = false;
+        Customizevideomarsbool = false;
+        magicBallVideoFarmmarsbool = false;
+        magicBallVideofbiearthReducedbool = false;
+        magicBallVideofbiearthDoublebool = false;
+        magicBallVideofbimarsReducedbool = false;
+        magicBallVideofbimarsDoublebool = false;
+
+        if (Prime31.AdMob.isRewardBasedAdReady())
+        {
+            Prime31.AdMob.showRewardBasedAd();
+            Customizevideobool = true;
+        }
+        else
+        {
+            noAdsPopup.SetActive(true);
+        }
+    }
+
+    /// <summary>
+    /// The Mars FBI double video: the AdMob video sets up card 2 with its 50% claim through
+    /// magicBallVideofbimarsDoublebool. There is no Unity Ads callback for it, so without a loaded
+    /// AdMob video the Mars no-ads popup opens.
+    /// </summary>
+    public void magicBallVideoFBImarsDoubleClick()
+    {
+        magicballvideobool = false;
+        magicBallVideoFarmbool = false;
+        Customizevideobool = false;
+        Customizevideomarsbool = false;
+        magicBallVideoFarmmarsbool = false;
+        magicBallVideofbiearthReducedbool = false;
+        magicBallVideofbiearthDoublebool = false;
+        magicBallVideofbimarsReducedbool = false;
+        magicBallVideofbimarsDoublebool = false;
+
+        if (Prime31.AdMob.isRewardBasedAdReady())
+        {
+            Prime31.AdMob.showRewardBasedAd();
+            magicBallVideofbimarsDoublebool = true;
+        }
+        else
+        {
+            marsnoAdsPopup.SetActive(true);
+        }
     }
 }

@@ -113,7 +113,7 @@ public class UnityAdsRewardedVideoTests
     {
         Scene scene = Play.Open("marsgamescore=\"0\"", "marslevelindicate=\"0\"", "marstempCustBtn0=1", "marscustomizeShowAdBtn=1");
         scene.Find("marscustomizeShowAdObjects[0]").SetActive(true);
-        scene.Click("marsCustomizevideoClick");
+        scene.Click("marsmagicBallVideoCustomizeClick");
         Assert.Equal(1, PlayerPrefs.GetInt("marscurrentlevel3"));
         Assert.Equal(1, PlayerPrefs.GetInt("marstempCustBtn1"));
         Assert.Equal(0, PlayerPrefs.GetInt("marscurrentlevel4"));
@@ -131,7 +131,7 @@ public class UnityAdsRewardedVideoTests
     {
         Scene scene = Play.Open("marsgamescore=\"0\"", "marslevelindicate=\"0\"");
         Advertisement.viewerResult = ShowResult.Failed;
-        scene.Click("marsCustomizevideoClick");
+        scene.Click("marsmagicBallVideoCustomizeClick");
         Assert.Equal(0, PlayerPrefs.GetInt("marscurrentlevel2"));
         Assert.Equal(0, PlayerPrefs.GetInt("marstempCustBtn0"));
         Assert.False(scene.Shown("marscustomizePopup"));
@@ -142,7 +142,7 @@ public class UnityAdsRewardedVideoTests
     {
         Scene scene = Play.Open("marsgamescore=\"0\"", "marslevelindicate=\"0\"");
         scene.Find("marsEditMenu").SetActive(true);
-        scene.Click("marsCustomizevideoClick");
+        scene.Click("marsmagicBallVideoCustomizeClick");
         scene.Click("marscustomizePopupClose");
         Assert.False(scene.Shown("marscustomizePopup"));
         Assert.False(scene.Shown("marsEditMenu"));
@@ -157,7 +157,7 @@ public class UnityAdsRewardedVideoTests
         scene.Click("magicBallVideoFarmClick");
         Assert.True(scene.Shown("noAdsPopup"));
         Assert.Equal("1000", PlayerPrefs.GetString("gamescore"));
-        scene.Click("marsCustomizevideoClick");
+        scene.Click("marsmagicBallVideoCustomizeClick");
         Assert.True(scene.Shown("marsnoAdsPopup"));
         Assert.Equal(0, PlayerPrefs.GetInt("marscurrentlevel2"));
         scene.Click("marsnoAdsPopupClose");
