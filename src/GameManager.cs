@@ -740,8 +740,10 @@ public partial class GameManager : MonoBehaviour
     /// <summary>
     /// Runs once before the first frame, as Unity calls it: subscribes rewardBasedAdRewardedUserEvent
     /// to AdMob's rewarded-video event, saves "0" under each running total the code parses before
-    /// it ever writes it, and the starting prices of the first two Mars reputation upgrades, each
-    /// only where this device has never saved it, so a fresh game does not throw.
+    /// it ever writes it, the starting price 10^(k+2) of each Mars reputation upgrade k (0 to 28),
+    /// and the Mars level-1 state (marsgamelevel, marsmaincurrentlevel1, marsmainonlyonelevel1 at
+    /// 1), each only where this device has never saved it, so a fresh game does not throw and its
+    /// Mars level bar runs from level 1.
     /// </summary>
     void Start()
     {
@@ -755,13 +757,20 @@ public partial class GameManager : MonoBehaviour
                 PlayerPrefs.SetString(totals[i], "0");
             }
         }
-        if (!PlayerPrefs.HasKey("marsreputationPrice0"))
+        for (int k = 0; k <= 28; k++)
         {
-            PlayerPrefs.SetString("marsreputationPrice0", "100");
+            if (!PlayerPrefs.HasKey("marsreputationPrice" + k))
+            {
+                PlayerPrefs.SetString("marsreputationPrice" + k, BigInteger.Pow(10, k + 2).ToString());
+            }
         }
-        if (!PlayerPrefs.HasKey("marsreputationPrice1"))
+        string[] level1 = { "marsgamelevel", "marsmaincurrentlevel1", "marsmainonlyonelevel1" };
+        for (int i = 0; i < level1.Length; i++)
         {
-            PlayerPrefs.SetString("marsreputationPrice1", "1000");
+            if (!PlayerPrefs.HasKey(level1[i]))
+            {
+                PlayerPrefs.SetInt(level1[i], 1);
+            }
         }
     }
 

@@ -48,8 +48,15 @@ public class MarsLevelProgressTests
 
         Assert.Equal("0", PlayerPrefs.GetString("marsgamescore"));
         Assert.Equal("0", PlayerPrefs.GetString("marslevelindicate"));
-        Assert.Equal(0, PlayerPrefs.GetInt("marsgamelevel"));
+        Assert.Equal(1, PlayerPrefs.GetInt("marsgamelevel"));
         Assert.False(scene.Shown("marsClaimGift"));
+    }
+
+    [Fact]
+    public void FreshGameIsOnLevel1AndItsBarFills()
+    {
+        Scene scene = Play.Open("marslevelindicate=\"5000\"");
+        Assert.Equal(187f, scene.Find("marslevelIndicator").transform.localScale.x);
     }
 
     [Fact]

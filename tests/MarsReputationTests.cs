@@ -42,6 +42,16 @@ public class MarsReputationTests
         Assert.False(scene.Shown("marsstorePopUp"));
     }
 
+    [Fact]
+    public void UnlockingTheNextUpgradeShowsItsFirstPriceThatTheGameNeverSaved()
+    {
+        Scene scene = Play.Open("marsInternClick=2", "marsreputationlock3=1", "marsreputationPrice3=\"6250\"", "marsgamescore=\"6250\"");
+        scene.Click("marsReputation04Click");
+
+        Assert.Equal(1, PlayerPrefs.GetInt("marsreputationlock4"));
+        Assert.Equal("1.00 Million", scene.Text("marsreputationPrice[4]"));
+    }
+
     static Scene OpenAndBuyLevel1(string handler, string[] prefs)
     {
         Scene scene = Play.Open(prefs);
