@@ -54,6 +54,15 @@ public partial class GameManager : MonoBehaviour
     int adBufferTimer, marsadBufferTimer, fbiCardvalue, marsfbiCardvalue, exchangeConvertBtnCounts;
 
     /// <summary>
+    /// The earth card draw, the twin of marsCommonFbiClicks: keeps drawn card value (1 to 5) in
+    /// fbiCardvalue, which the earth FBI videos' rewards read to show that card.
+    /// </summary>
+    public void CommonFbiClicks(int value)
+    {
+        fbiCardvalue = value;
+    }
+
+    /// <summary>
     /// Shows the outcome of drawn card marsvalue (1 to 5): sets its sprite, the red and green
     /// buttons, the scene term and the button texts, and records the draw. Any other value changes
     /// nothing here. The value is kept in marsfbiCardvalue so marsfbicardGreenBtnclick later
@@ -848,11 +857,10 @@ public partial class GameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Result callback for the Unity Ads video of the earth FBI double offer ("fbiearth"), the twin
-    /// of the AdMob reward for magicBallVideofbiearthDoublebool. On Finished, card 2 shows its
-    /// sprite, only the green button, and the 50% amount of gamescore on the red, green and claim
-    /// labels; the double panel opens and fbiearthDoublebool is set. Other card values set up only
-    /// the panel and the flag. Skipped only clears adBufferTimer; Failed changes nothing.
+    /// Result callback for the Unity Ads video of the earth FBI double offer ("fbiearth"). On
+    /// Finished it grants the AdMob reward for magicBallVideofbiearthDoublebool through
+    /// rewardBasedAdRewardedUserEvent, which clears that flag again (the click cleared every video
+    /// flag). Skipped only clears adBufferTimer; Failed changes nothing.
     /// </summary>
     void HandleShowResultfbiearthDouble(ShowResult result)
     {
@@ -860,102 +868,8 @@ public partial class GameManager : MonoBehaviour
         {
             case ShowResult.Finished:
                 {
-                    if (fbiCardvalue == 2)
-                    {
-                        fbicards[1].spriteName = "2";
-                        fbicards[5].spriteName = "2";
-                        // Card 2 hides the pay button and offers only the claim. Red and green show the
-                        // same 50%, for example 500 on a balance of 1000.
-                        fbiRedBtn.SetActive(false);
-                        fbiGreenBtn.SetActive(true);
-                        tempmynumber48 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")), BigInteger.Parse("50"));
-                        tempmynumber49 = BigInteger.Divide(tempmynumber48, BigInteger.Parse("100"));
-                        wildcardLabel.text = "X " + PlayerPrefs.GetInt("wildcards");
-                        PlayerPrefs.SetInt("trackfbi2", 1);
-
-                        if (LocalizationManager.CurrentLanguageCode == "en")
-                        {
-                            redLabel.text = "Pay Penalty $ " + Calculations(tempmynumber49.ToString());
-                            // The chained assignment gives greenLabel and fbiclaimRewardlabel the same
-                            // text.
-                            greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations(tempmynumber49.ToString());
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "es")
-                        {
-                            redLabel.text = "Penalización salaria $ " + Calculations(tempmynumber49.ToString());
-                            greenLabel.text = fbiclaimRewardlabel.text = "RECLAMAR UNA\nBONIFICACIÓN DEL 50%\n $ " + Calculations(tempmynumber49.ToString());
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "de")
-                        {
-                            redLabel.text = "Strafe zahlen $ " + Calculations(tempmynumber49.ToString());
-                            greenLabel.text = fbiclaimRewardlabel.text = "BEANSPRUCHE 50% BONUS\n $ " + Calculations(tempmynumber49.ToString());
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "fr")
-                        {
-                            redLabel.text = "Pénalité salariale $ " + Calculations(tempmynumber49.ToString());
-                            greenLabel.text = fbiclaimRewardlabel.text = "RÉCLAMEZ 50% DE BONUS\n $ " + Calculations(tempmynumber49.ToString());
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "zh")
-                        {
-                            redLabel.text = "Pay Penalty $ " + Calculations(tempmynumber49.ToString());
-                            greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations(tempmynumber49.ToString());
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "ru")
-                        {
-                            redLabel.text = "Заплатить штра $ " + Calculations(tempmynumber49.ToString());
-                            greenLabel.text = fbiclaimRewardlabel.text = "ПРЕТЕНЗИЯ 50% БОНУС\n $ " + Calculations(tempmynumber49.ToString());
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "pl")
-                        {
-                            redLabel.text = "Pay Penalty $ " + Calculations(tempmynumber49.ToString());
-                            greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations(tempmynumber49.ToString());
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "pt")
-                        {
-                            redLabel.text = "Pagar Penalidade $ " + Calculations(tempmynumber49.ToString());
-                            greenLabel.text = fbiclaimRewardlabel.text = "REIVINDICAR 50% DE BÓNUS\n $ " + Calculations(tempmynumber49.ToString());
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "nl")
-                        {
-                            redLabel.text = "Pay Penalty $ " + Calculations(tempmynumber49.ToString());
-                            greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations(tempmynumber49.ToString());
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "it")
-                        {
-                            redLabel.text = "Pay Penalty $ " + Calculations(tempmynumber49.ToString());
-                            greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations(tempmynumber49.ToString());
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "ko")
-                        {
-                            redLabel.text = "Pay Penalty $ " + Calculations(tempmynumber49.ToString());
-                            greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations(tempmynumber49.ToString());
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "tr")
-                        {
-                            redLabel.text = "Pay Penalty $ " + Calculations(tempmynumber49.ToString());
-                            greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations(tempmynumber49.ToString());
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "ar")
-                        {
-                            redLabel.text = "Pay Penalty $ " + Calculations(tempmynumber49.ToString());
-                            greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations(tempmynumber49.ToString());
-                        }
-                    }
-                    WatchAdRewardfbiDouble.SetActive(true);
-                    fbiearthDoublebool = true;
-                    adBufferTimer = 0;
+                    magicBallVideofbiearthDoublebool = true;
+                    rewardBasedAdRewardedUserEvent("fbiearth", 0f);
                     break;
                 }
             case ShowResult.Skipped:
@@ -973,11 +887,10 @@ public partial class GameManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Result callback for the Unity Ads video of the Mars FBI reduced offer ("fbimars"), the twin
-    /// of the AdMob reward for magicBallVideofbimarsReducedbool. On Finished, card 1, 4 or 5 shows
-    /// its sprite, both buttons, and the 35%, 10% or 20% amount of marsgamescore against 5, 2 or 3
-    /// wildcards; the reduced panel opens and fbimarsReducedbool is set. Skipped only clears
-    /// adBufferTimer; Failed changes nothing.
+    /// Result callback for the Unity Ads video of the Mars FBI reduced offer ("fbimars"). On
+    /// Finished it grants the AdMob reward for magicBallVideofbimarsReducedbool through
+    /// rewardBasedAdRewardedUserEvent, which clears that flag again (the click cleared every video
+    /// flag). Skipped only clears adBufferTimer; Failed changes nothing.
     /// </summary>
     void HandleShowResultfbimarsReduced(ShowResult result)
     {
@@ -985,285 +898,8 @@ public partial class GameManager : MonoBehaviour
         {
             case ShowResult.Finished:
                 {
-                    if (marsfbiCardvalue == 1)
-                    {
-                        marsfbicards[0].spriteName = "1";
-                        marsfbicards[5].spriteName = "1";
-                        marsfbiRedBtn.SetActive(true);
-                        marsfbiGreenBtn.SetActive(true);
-
-                        // The Mars versions compute from marsgamescore but share the wildcards count with
-                        // earth, and reuse the same temp fields as the earth branches.
-                        tempmynumber46 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("35"));
-                        tempmynumber47 = BigInteger.Divide(tempmynumber46, BigInteger.Parse("100"));
-
-                        marswildcardLabel.text = "X " + PlayerPrefs.GetInt("wildcards");
-
-                        // A separate marstrackfbi key keeps the Mars draw apart from the earth one.
-                        PlayerPrefs.SetInt("marstrackfbi1", 1);
-
-                        if (LocalizationManager.CurrentLanguageCode == "en")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
-                            marsgreenLabel.text = "Pay 5 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "es")
-                        {
-                            marsredLabel.text = "Penalización salaria M " + Calculations(tempmynumber47.ToString());
-                            marsgreenLabel.text = "Pagar 5 Comodines";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "de")
-                        {
-                            marsredLabel.text = "Strafe zahlen M " + Calculations(tempmynumber47.ToString());
-                            marsgreenLabel.text = "Bezahle 5 Sonderberechtigungen";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "fr")
-                        {
-                            marsredLabel.text = "Pénalité salariale M " + Calculations(tempmynumber47.ToString());
-                            marsgreenLabel.text = "Payez 5 Cartes sauvages";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "zh")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
-                            marsgreenLabel.text = "Pay 5 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "ru")
-                        {
-                            marsredLabel.text = "Заплатить штра M " + Calculations(tempmynumber47.ToString());
-                            marsgreenLabel.text = "Заплати 5 подстановочных знака";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "pl")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
-                            marsgreenLabel.text = "Pay 5 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "pt")
-                        {
-                            marsredLabel.text = "Pagar Penalidade M " + Calculations(tempmynumber47.ToString());
-                            marsgreenLabel.text = "Pague 5 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "nl")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
-                            marsgreenLabel.text = "Pay 5 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "it")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
-                            marsgreenLabel.text = "Pay 5 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "ko")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
-                            marsgreenLabel.text = "Pay 5 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "tr")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
-                            marsgreenLabel.text = "Pay 5 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "ar")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
-                            marsgreenLabel.text = "Pay 5 Wildcard";
-                        }
-                    }
-                    else if (marsfbiCardvalue == 4)
-                    {
-                        marsfbicards[3].spriteName = "4";
-                        marsfbicards[5].spriteName = "4";
-                        marsfbiRedBtn.SetActive(true);
-                        marsfbiGreenBtn.SetActive(true);
-
-                        tempmynumber50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("10"));
-                        tempmynumber51 = BigInteger.Divide(tempmynumber50, BigInteger.Parse("100"));
-                        marswildcardLabel.text = "X " + PlayerPrefs.GetInt("wildcards");
-                        PlayerPrefs.SetInt("marstrackfbi4", 1);
-
-                        if (LocalizationManager.CurrentLanguageCode == "en")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
-                            marsgreenLabel.text = "Pay 2 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "es")
-                        {
-                            marsredLabel.text = "Penalización salaria M " + Calculations(tempmynumber51.ToString());
-                            marsgreenLabel.text = "Pagar 2 Comodines";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "de")
-                        {
-                            marsredLabel.text = "Strafe zahlen M " + Calculations(tempmynumber51.ToString());
-                            marsgreenLabel.text = "Bezahle 2 Sonderberechtigungen";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "fr")
-                        {
-                            marsredLabel.text = "Pénalité salariale M " + Calculations(tempmynumber51.ToString());
-                            marsgreenLabel.text = "Payez 2 Cartes sauvagess";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "zh")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
-                            marsgreenLabel.text = "Pay 2 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "ru")
-                        {
-                            marsredLabel.text = "Заплатить штра M " + Calculations(tempmynumber51.ToString());
-                            marsgreenLabel.text = "Заплати 2 подстановочных знака";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "pl")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
-                            marsgreenLabel.text = "Pay 2 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "pt")
-                        {
-                            marsredLabel.text = "Pagar Penalidade M " + Calculations(tempmynumber51.ToString());
-                            marsgreenLabel.text = "Pague 2 Wild Cards";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "nl")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
-                            marsgreenLabel.text = "Pay 2 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "it")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
-                            marsgreenLabel.text = "Pay 2 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "ko")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
-                            marsgreenLabel.text = "Pay 2 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "tr")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
-                            marsgreenLabel.text = "Pay 2 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "ar")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
-                            marsgreenLabel.text = "Pay 2 Wildcard";
-                        }
-                    }
-                    else if (marsfbiCardvalue == 5)
-                    {
-                        marsfbicards[4].spriteName = "5";
-                        marsfbicards[5].spriteName = "5";
-                        marsfbiRedBtn.SetActive(true);
-                        marsfbiGreenBtn.SetActive(true);
-
-                        tempmynumber52 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("20"));
-                        tempmynumber53 = BigInteger.Divide(tempmynumber52, BigInteger.Parse("100"));
-                        marswildcardLabel.text = "X " + PlayerPrefs.GetInt("wildcards");
-                        PlayerPrefs.SetInt("marstrackfbi5", 1);
-
-                        if (LocalizationManager.CurrentLanguageCode == "en")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
-                            marsgreenLabel.text = "Pay 3 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "es")
-                        {
-                            marsredLabel.text = "Penalización salaria M " + Calculations(tempmynumber53.ToString());
-                            marsgreenLabel.text = "Pagar 3 Comodines";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "de")
-                        {
-                            marsredLabel.text = "Strafe zahlen M " + Calculations(tempmynumber53.ToString());
-                            marsgreenLabel.text = "Bezahle 3 Sonderberechtigungen";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "fr")
-                        {
-                            marsredLabel.text = "Pénalité salariale M " + Calculations(tempmynumber53.ToString());
-                            marsgreenLabel.text = "Payez 3 Cartes sauvagess";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "zh")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
-                            marsgreenLabel.text = "Pay 3 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "ru")
-                        {
-                            marsredLabel.text = "Заплатить штра M " + Calculations(tempmynumber53.ToString());
-                            marsgreenLabel.text = "Заплати 3 подстановочных знака";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "pl")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
-                            marsgreenLabel.text = "Pay 3 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "pt")
-                        {
-                            marsredLabel.text = "Pagar Penalidade M " + Calculations(tempmynumber53.ToString());
-                            marsgreenLabel.text = "Pague 3 Wild Cards";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "nl")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
-                            marsgreenLabel.text = "Pay 3 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "it")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
-                            marsgreenLabel.text = "Pay 3 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "ko")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
-                            marsgreenLabel.text = "Pay 3 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "tr")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
-                            marsgreenLabel.text = "Pay 3 Wildcard";
-                        }
-
-                        if (LocalizationManager.CurrentLanguageCode == "ar")
-                        {
-                            marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
-                            marsgreenLabel.text = "Pay 3 Wildcard";
-                        }
-                    }
-
-                    WatchAdRewardfbiReducedmars.SetActive(true);
-                    fbimarsReducedbool = true;
-                    adBufferTimer = 0;
+                    magicBallVideofbimarsReducedbool = true;
+                    rewardBasedAdRewardedUserEvent("fbimars", 0f);
                     break;
                 }
             case ShowResult.Skipped:

@@ -191,20 +191,18 @@ public class AdMobRewardTests
     public void EarthFbiVideosSetUpTheDrawnCard()
     {
         Scene scene = Open("gamescore=\"1000\"", "wildcards=3");
-        // No piece draws an earth card; the drawn card is set as the earth draw would set it.
-        typeof(GameManager).GetField("fbiCardvalue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-            .SetValue(scene.game, 2);
+        scene.Click("CommonFbiClicks:2");
         scene.Click("magicBallVideoFBIearthDoubleClick");
         Assert.True(scene.Shown("WatchAdRewardfbiDouble"));
         Assert.Equal("2", scene.Sprite("fbicards[1]"));
         Assert.Equal("Claim 50% Bonus\n $ 500", scene.Text("fbiclaimRewardlabel"));
 
-        typeof(GameManager).GetField("fbiCardvalue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-            .SetValue(scene.game, 1);
+        scene.Click("CommonFbiClicks:4");
         scene.Click("magicBallVideoFBIearthReducedClick");
         Assert.True(scene.Shown("WatchAdRewardfbiReduced"));
-        Assert.Equal("1", scene.Sprite("fbicards[0]"));
-        Assert.Contains("$ 350", scene.Text("redLabel"));
+        Assert.Equal("4", scene.Sprite("fbicards[3]"));
+        Assert.Equal("Pay Penalty $ 100", scene.Text("redLabel"));
+        Assert.Equal("Pay 2 Wildcard", scene.Text("greenLabel"));
     }
 
     [Fact]

@@ -53,24 +53,29 @@ public class UnityAdsRewardedVideoTests
     }
 
     [Fact]
-    public void EarthFbiReducedVideoOpensTheReducedOffer()
+    public void EarthFbiReducedVideoCutsTheDrawnCardsPenalty()
     {
-        Scene scene = Play.Open("gamescore=\"1000\"");
+        Scene scene = Play.Open("gamescore=\"1000\"", "wildcards=3");
+        scene.Click("CommonFbiClicks:1");
         scene.Click("magicBallVideoFBIearthReducedClick");
+        Assert.Equal("Pay Penalty $ 350", scene.Text("redLabel"));
+        Assert.Equal("Pay 5 Wildcard", scene.Text("greenLabel"));
+        Assert.Equal("1", scene.Sprite("fbicards[5]"));
         Assert.True(scene.Shown("WatchAdRewardfbiReduced"));
         Assert.False(scene.Shown("WatchAdRewardfbiDouble"));
     }
 
     [Fact]
-    public void EarthFbiDoubleVideoOpensTheDoubleOfferOnly()
+    public void EarthFbiDoubleVideoOffersHalfTheBalanceOnCardTwo()
     {
-        // No piece draws an earth card, so the card-2 set-up stays untouched.
-        Scene scene = Play.Open("gamescore=\"1000\"");
+        Scene scene = Play.Open("gamescore=\"1000\"", "wildcards=3");
+        scene.Click("CommonFbiClicks:2");
         scene.Click("magicBallVideoFBIearthDoubleClick");
+        Assert.Equal("Pay Penalty $ 500", scene.Text("redLabel"));
+        Assert.Equal("2", scene.Sprite("fbicards[5]"));
+        Assert.Equal(1, PlayerPrefs.GetInt("trackfbi2"));
         Assert.True(scene.Shown("WatchAdRewardfbiDouble"));
         Assert.False(scene.Shown("WatchAdRewardfbiReduced"));
-        Assert.Equal("", scene.Sprite("fbicards[1]"));
-        Assert.Equal(0, PlayerPrefs.GetInt("trackfbi2"));
     }
 
     [Fact]
