@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Counts down the magic ball's 2-hour per-second boost; at its end the per-second extra is
-/// recomputed without it.
+/// recomputed without it and the territory labels are redrawn.
 /// </summary>
 public class CountDownTimer8 : CountDown<CountDownTimer8>
 {
@@ -12,5 +12,6 @@ public class CountDownTimer8 : CountDown<CountDownTimer8>
     {
         PlayerPrefs.SetInt("magicmoneyterrotriestwohours", 0);
         gameManager.FuntimerExtra();
+        gameManager.commonlabelterritoryvalues();
     }
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Counts down the magic ball's 2-hour per-click boost; at its end the per-click extra is
-/// recomputed without it.
+/// recomputed without it and the territory labels are redrawn.
 /// </summary>
 public class CountDownTimer9 : CountDown<CountDownTimer9>
 {
@@ -12,5 +12,6 @@ public class CountDownTimer9 : CountDown<CountDownTimer9>
     {
         PlayerPrefs.SetInt("magicmoneyperclicktwohours", 0);
         gameManager.updateExtra();
+        gameManager.commonlabelterritoryvalues();
     }
 }

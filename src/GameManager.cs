@@ -996,7 +996,7 @@ public partial class GameManager : MonoBehaviour
     /// the capacity label shows "+ 25 %" while magicmoneyoperationcapacitytwohours is 1 and the
     /// per-hour label while magicmoneyoperationhourtwohours is 1; each shows "+ 0 %" otherwise.
     /// </summary>
-    void commonlabeloperationvalues()
+    public void commonlabeloperationvalues()
     {
         if (PlayerPrefs.GetInt("magicmoneyoperationcapacitytwohours") == 1)
         {
@@ -1144,7 +1144,7 @@ public partial class GameManager : MonoBehaviour
     /// Redraws the territory income labels: the money a second (territory income plus its extra)
     /// and the money a click (money per click plus its extra), each as "$ " and the number.
     /// </summary>
-    void commonlabelterritoryvalues()
+    public void commonlabelterritoryvalues()
     {
         BigInteger persec = BigInteger.Parse(PlayerPrefs.GetString("tatalreput")) + BigInteger.Parse(PlayerPrefs.GetString("extrapersec"));
         terrotoryLabel.text = "$ " + Calculations(persec.ToString());

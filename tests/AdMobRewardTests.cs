@@ -42,6 +42,7 @@ public class AdMobRewardTests
         scene.Wait(7200);
         Assert.Equal(0, PlayerPrefs.GetInt("magicmoneyterrotriestwohours"));
         Assert.Equal("0", PlayerPrefs.GetString("extrapersec"));
+        Assert.Equal("$ 1,234", scene.Text("terrotoryLabel"));
         Assert.Equal(1, PlayerPrefs.GetInt("magicmoneyterrotries"));
     }
 
@@ -58,6 +59,7 @@ public class AdMobRewardTests
         scene.Wait(7200);
         Assert.Equal(0, PlayerPrefs.GetInt("magicmoneyperclicktwohours"));
         Assert.Equal("0", PlayerPrefs.GetString("extraperclick"));
+        Assert.Equal("$ 40", scene.Text("perclickLabel"));
     }
 
     [Fact]
@@ -72,7 +74,7 @@ public class AdMobRewardTests
     }
 
     [Fact]
-    public void MagicBallOperationBoostsStartWithTheirPopups()
+    public void MagicBallOperationBoostsStartWithTheirPopupsAndEndAfterTwoHours()
     {
         Scene scene = Open("gamescore=\"1000\"", "magicautoclickonce=4");
         scene.Click("magicBallVideoClick");
@@ -82,6 +84,12 @@ public class AdMobRewardTests
         Assert.True(scene.Shown("watchAdpopupOperationHour"));
         Assert.Equal(1, PlayerPrefs.GetInt("magicmoneyoperationhourtwohours"));
         Assert.Equal(86400, PlayerPrefs.GetInt("magicoperationhourmoney"));
+        Assert.Equal("+ 25 %", scene.Text("operationCapacityLabel"));
+        Assert.Equal("+ 25 %", scene.Text("operationHourLabel"));
+
+        scene.Wait(7200);
+        Assert.Equal("+ 0 %", scene.Text("operationCapacityLabel"));
+        Assert.Equal("+ 0 %", scene.Text("operationHourLabel"));
     }
 
     [Fact]

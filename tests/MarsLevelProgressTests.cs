@@ -1,4 +1,4 @@
-// Issue 3: GameManager's start, and Mars level progress.
+// GameManager's start, and Mars level progress.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Issue 4: Mars reputation upgrades.
+// Mars reputation upgrades.
 using UnityEngine;
 using Xunit;
 

@@ -1,5 +1,4 @@
-// Tests for the store purchases and restore (issue 5) and for the special-deal popup and the Mars
-// exchange step button (issue 6).
+// The store purchases and restore.
 using System;
 using System.IO;
 using System.Linq;

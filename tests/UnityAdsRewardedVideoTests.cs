@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-/// Issue 7: the rewarded videos shown through Unity Ads.
+/// The rewarded videos shown through Unity Ads.
 public class UnityAdsRewardedVideoTests
 {
     [Fact]
