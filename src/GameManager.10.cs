@@ -170,43 +170,43 @@ public partial class GameManager : MonoBehaviour {
 		else if (PlayerPrefs.GetInt("marsmaincurrentlevel23")==1 && PlayerPrefs.GetInt("marsmainonlyonelevel23")==1 && PlayerPrefs.GetInt("marsgamelevel") == 23)
 		{
 			marstempindicatevalue = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")),BigInteger.Parse("375"));
-			marstempindicatevalue1= BigInteger.Divide(marstempindicatevalue,BigInteger.Parse("92233720368547758070000"));
+			marstempindicatevalue1= BigInteger.Divide(marstempindicatevalue,BigInteger.Parse("645636042579834306560000"));
 			marslevelIndicator.transform.localScale=new Vector3(int.Parse(marstempindicatevalue1.ToString()),1,1);
 		}
 		else if (PlayerPrefs.GetInt("marsmaincurrentlevel24")==1 && PlayerPrefs.GetInt("marsmainonlyonelevel24")==1 && PlayerPrefs.GetInt("marsgamelevel") == 24)
 		{
 			marstempindicatevalue = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")),BigInteger.Parse("375"));
-			marstempindicatevalue1= BigInteger.Divide(marstempindicatevalue,BigInteger.Parse("737869762948382064560000"));
+			marstempindicatevalue1= BigInteger.Divide(marstempindicatevalue,BigInteger.Parse("5165088340638674452480000"));
 			marslevelIndicator.transform.localScale=new Vector3(int.Parse(marstempindicatevalue1.ToString()),1,1);
 		}
 		else if (PlayerPrefs.GetInt("marsmaincurrentlevel25")==1 && PlayerPrefs.GetInt("marsmainonlyonelevel25")==1 && PlayerPrefs.GetInt("marsgamelevel") == 25)
 		{
 			marstempindicatevalue = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")),BigInteger.Parse("375"));
-			marstempindicatevalue1= BigInteger.Divide(marstempindicatevalue,BigInteger.Parse("5902958103587056516480000"));
+			marstempindicatevalue1= BigInteger.Divide(marstempindicatevalue,BigInteger.Parse("41320706725109395619840000"));
 			marslevelIndicator.transform.localScale=new Vector3(int.Parse(marstempindicatevalue1.ToString()),1,1);
 		}
 		else if (PlayerPrefs.GetInt("marsmaincurrentlevel26")==1 && PlayerPrefs.GetInt("marsmainonlyonelevel26")==1 && PlayerPrefs.GetInt("marsgamelevel") == 26)
 		{
 			marstempindicatevalue = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")),BigInteger.Parse("375"));
-			marstempindicatevalue1= BigInteger.Divide(marstempindicatevalue,BigInteger.Parse("47223664828696452131840000"));
+			marstempindicatevalue1= BigInteger.Divide(marstempindicatevalue,BigInteger.Parse("330565653800875164958720000"));
 			marslevelIndicator.transform.localScale=new Vector3(int.Parse(marstempindicatevalue1.ToString()),1,1);
 		}
 		else if (PlayerPrefs.GetInt("marsmaincurrentlevel27")==1 && PlayerPrefs.GetInt("marsmainonlyonelevel27")==1 && PlayerPrefs.GetInt("marsgamelevel") == 27)
 		{
 			marstempindicatevalue = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")),BigInteger.Parse("375"));
-			marstempindicatevalue1= BigInteger.Divide(marstempindicatevalue,BigInteger.Parse("377789318629571617064720000"));
+			marstempindicatevalue1= BigInteger.Divide(marstempindicatevalue,BigInteger.Parse("2644525230407001319669760000"));
 			marslevelIndicator.transform.localScale=new Vector3(int.Parse(marstempindicatevalue1.ToString()),1,1);
 		}
 		else if (PlayerPrefs.GetInt("marsmaincurrentlevel28")==1 && PlayerPrefs.GetInt("marsmainonlyonelevel28")==1 && PlayerPrefs.GetInt("marsgamelevel") == 28)
 		{
 			marstempindicatevalue = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")),BigInteger.Parse("375"));
-			marstempindicatevalue1= BigInteger.Divide(marstempindicatevalue,BigInteger.Parse("3022314549036572936437760000"));
+			marstempindicatevalue1= BigInteger.Divide(marstempindicatevalue,BigInteger.Parse("21156201843256010557358080000"));
 			marslevelIndicator.transform.localScale=new Vector3(int.Parse(marstempindicatevalue1.ToString()),1,1);
 		}
 		else if (PlayerPrefs.GetInt("marsmaincurrentlevel29")==1 && PlayerPrefs.GetInt("marsmainonlyonelevel29")==1 && PlayerPrefs.GetInt("marsgamelevel") == 29)
 		{
 			marstempindicatevalue = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")),BigInteger.Parse("375"));
-			marstempindicatevalue1= BigInteger.Divide(marstempindicatevalue,BigInteger.Parse("24178516392292583491502080000"));
+			marstempindicatevalue1= BigInteger.Divide(marstempindicatevalue,BigInteger.Parse("169249614746048084458864640000"));
 			marslevelIndicator.transform.localScale=new Vector3(int.Parse(marstempindicatevalue1.ToString()),1,1);
 		}
 		else if (PlayerPrefs.GetInt("marsmaincurrentlevel30")==1 && PlayerPrefs.GetInt("marsmainonlyonelevel30")==1)

@@ -555,15 +555,11 @@ public partial class GameManager : MonoBehaviour {
                     {
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "en")
                         {
-                            // The English and German strings in this block name the oil well
-                            // capacity boost. The other language strings here are identical to the
-                            // stage 3 double-balance text, so a change to either block should be
-                            // mirrored language by language.
                             magicballLabel.text = "Watch An Ad to Gain 25% Increase in\nOil Well Capacity For 2 Hours";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "es")
                         {
-                            magicballLabel.text = "Duplicar su saldo al ver un anuncio";
+                            magicballLabel.text = "Ver un anuncio para ganar 25% de aumento\nCapacidad del pozo de petróleo durante 2 horas";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "de")
                         {
@@ -571,44 +567,44 @@ public partial class GameManager : MonoBehaviour {
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "fr")
                         {
-                            magicballLabel.text = "Doublez votre équilibre en regardant une \nannonce";
+                            magicballLabel.text = "Regardez une annonce pour obtenir une \naugmentation de 25% de la Capacité \ndu puits de pétrole pendant 2 heures";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "zh")
                         {
-                            magicballLabel.text = "通过观看广告加倍您的余额";
+                            magicballLabel.text = "收看广告来获得25％的增长\n油井容量2小时";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "ru")
                         {
-                            magicballLabel.text = "Удвоить свой баланс, наблюдая \nобъявление";
+                            magicballLabel.text = "Смотрите объявления, чтобы получить \nувеличение в 25% Вместимость \nнефтяной скважины в течение 2 часов";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "pl")
                         {
-                            magicballLabel.text = "Podwoić swoje saldo oglądając reklamę";
+                            magicballLabel.text = "Obserwować ogłoszenie, aby uzyskać 25% \nwzrost Pojemność szybu naftowego \nprzez 2 godziny";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "pt")
                         {
-                            magicballLabel.text = "Double Your Balance assistindo um anúncio";
+                            magicballLabel.text = "Assistir a um anúncio para obter aumento \nde 25% Capacidade do poço de petróleo \npor 2 horas";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "nl")
 
                         {
-                            magicballLabel.text = "Verdubbel uw saldo door te kijken naar \neen advertentie";
+                            magicballLabel.text = "Kijk een advertentie tot 25% stijging van \nde Capaciteit van de oliebron \ngedurende 2 uur";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "it")
                         {
-                            magicballLabel.text = "Double Your Balance guardando un annuncio";
+                            magicballLabel.text = "Guardare un annuncio per ottenere aumento \ndel 25% Capacità del pozzo di petrolio per 2 ore";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "ko")
                         {
-                            magicballLabel.text = "광고를 보면서 균형을 두 배로";
+                            magicballLabel.text = "25 %의 증가를 얻기 위해 광고를 시청\n2 시간 유정 용량";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "tr")
                         {
-                            magicballLabel.text = "Bir reklam izleyerek Bakiyenizi Çift";
+                            magicballLabel.text = "% 25 oranında artması kazanmak için \nbir Reklam İzle 2 saat \nPetrol Kuyusu Kapasitesi";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "ar")
                         {
-                            magicballLabel.text = "مضاعفة رصيدك من خلال مشاهدة إعلان";
+                            magicballLabel.text = "مشاهدة اعلان للحصول على زيادة بنسبة 25٪ في\nسعة بئر النفط لمدة 2 ساعة";
                         }
                     }
                     else
@@ -679,13 +675,11 @@ public partial class GameManager : MonoBehaviour {
                     {
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "en")
                         {
-                            // As in stage 4, only English and German name the oil boost here. The
-                            // rest reuse the double-balance wording.
                             magicballLabel.text = "Watch An Ad to Gain 25% Increase in\nOil Well Per Hour For 2 Hours";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "es")
                         {
-                            magicballLabel.text = "Duplicar su saldo al ver un anuncio";
+                            magicballLabel.text = "Ver un anuncio para ganar 25% de aumento\nPozo de petróleo por hora durante 2 horas";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "de")
                         {
@@ -693,44 +687,44 @@ public partial class GameManager : MonoBehaviour {
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "fr")
                         {
-                            magicballLabel.text = "Doublez votre équilibre en regardant une \nannonce";
+                            magicballLabel.text = "Regardez une annonce pour obtenir une \naugmentation de 25% en Puits de pétrole \npar heure pendant 2 heures";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "zh")
                         {
-                            magicballLabel.text = "通过观看广告加倍您的余额";
+                            magicballLabel.text = "收看广告来获得25％的增长\n每小时油井产量2小时";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "ru")
                         {
-                            magicballLabel.text = "Удвоить свой баланс, наблюдая \nобъявление";
+                            magicballLabel.text = "Смотрите объявления, чтобы получить \nувеличение в 25% Нефтяная скважина \nв час в течение 2 часов";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "pl")
                         {
-                            magicballLabel.text = "Podwoić swoje saldo oglądając reklamę";
+                            magicballLabel.text = "Obserwować ogłoszenie, aby uzyskać 25% \nwzrost Szyb naftowy na godzinę \nprzez 2 godziny";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "pt")
                         {
-                            magicballLabel.text = "Double Your Balance assistindo um anúncio";
+                            magicballLabel.text = "Assistir a um anúncio para obter aumento \nde 25% Poço de petróleo por hora \npor 2 horas";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "nl")
 
                         {
-                            magicballLabel.text = "Verdubbel uw saldo door te kijken naar \neen advertentie";
+                            magicballLabel.text = "Kijk een advertentie tot 25% stijging van \nde Oliebron per uur \ngedurende 2 uur";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "it")
                         {
-                            magicballLabel.text = "Double Your Balance guardando un annuncio";
+                            magicballLabel.text = "Guardare un annuncio per ottenere aumento \ndel 25% Pozzo di petrolio all'ora per 2 ore";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "ko")
                         {
-                            magicballLabel.text = "광고를 보면서 균형을 두 배로";
+                            magicballLabel.text = "25 %의 증가를 얻기 위해 광고를 시청\n2 시간 시간당 유정";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "tr")
                         {
-                            magicballLabel.text = "Bir reklam izleyerek Bakiyenizi Çift";
+                            magicballLabel.text = "% 25 oranında artması kazanmak için \nbir Reklam İzle 2 saat \nSaatlik Petrol Kuyusu";
                         }
                         if (I2.Loc.LocalizationManager.CurrentLanguageCode == "ar")
                         {
-                            magicballLabel.text = "مضاعفة رصيدك من خلال مشاهدة إعلان";
+                            magicballLabel.text = "مشاهدة اعلان للحصول على زيادة بنسبة 25٪ في\nبئر النفط في الساعة لمدة 2 ساعة";
                         }
                     }
                     else

@@ -16,6 +16,7 @@ public partial class GameManager : MonoBehaviour {
 			// The farm object is hidden first so it cannot be collected a second time while the
 			// reward is being applied.
 			farm.SetActive(false);
+			collectFarmmynumber3 = BigInteger.Zero;
 			if(PlayerPrefs.GetInt("bongBarValue1") > 0) {
 				// The bonus is earnedvalue times bongPercentageValue1, divided by 100 afterwards.
 				// With 1,000 earned and a percentage of 25, this gives 25,000, then 250 on the

@@ -452,6 +452,8 @@ public partial class GameManager : MonoBehaviour
                     // second time while the popup is open.
                     marsfarm.SetActive(false);
 
+                    // Without a bonus bar this harvest pays no bonus.
+                    collectFarmmynumbermars3 = BigInteger.Zero;
                     if (PlayerPrefs.GetInt("marsbongBarValue1") > 0)
                     {
                         // Bonus is the percentage in marsbongPercentageValue1 applied to the
@@ -459,8 +461,6 @@ public partial class GameManager : MonoBehaviour
                         // at 15 percent gives 3750 / 100 = 37. It is computed only while
                         // marsbongBarValue1 is above zero.
                         tempmynumber25 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsearnedvalue")), BigInteger.Parse(PlayerPrefs.GetInt("marsbongPercentageValue1").ToString()));
-                        // When marsbongBarValue1 is zero or less, collectFarmmynumbermars3 is not
-                        // updated here and keeps whatever value the field last held.
                         collectFarmmynumbermars3 = BigInteger.Divide(tempmynumber25, BigInteger.Parse("100"));
                     }
 

@@ -515,8 +515,10 @@ public partial class GameManager : MonoBehaviour
 					tempmynumber16 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")), BigInteger.Parse ("10"));
 					tempmynumber17 = BigInteger.Divide (tempmynumber16, BigInteger.Parse ("100"));
 					tempmynumber18 = BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) + tempmynumber17;
-					// In this branch only gamescore receives the 10%, and FBIscore is not updated.
 					PlayerPrefs.SetString ("gamescore", tempmynumber18.ToString ());
+
+					tempmynumber65 = BigInteger.Parse (PlayerPrefs.GetString ("FBIscore")) + tempmynumber17;
+					PlayerPrefs.SetString ("FBIscore", tempmynumber65.ToString ());
 					if (PlayerPrefs.GetString ("gamescore").Length <= 6)
 					{
 						gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
@@ -600,8 +602,10 @@ public partial class GameManager : MonoBehaviour
 					tempmynumber16 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")), BigInteger.Parse ("10"));
 					tempmynumber17 = BigInteger.Divide (tempmynumber16, BigInteger.Parse ("100"));
 					tempmynumber18 = BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) + tempmynumber17;
-					// As in the capacity branch, FBIscore is not updated here.
 					PlayerPrefs.SetString ("gamescore", tempmynumber18.ToString ());
+
+					tempmynumber65 = BigInteger.Parse (PlayerPrefs.GetString ("FBIscore")) + tempmynumber17;
+					PlayerPrefs.SetString ("FBIscore", tempmynumber65.ToString ());
 
 					if (PlayerPrefs.GetString ("gamescore").Length <= 6)
 					{
@@ -1322,8 +1326,8 @@ public partial class GameManager : MonoBehaviour
 
 		if (magicBallVideoFarmbool) {
 			farm.SetActive (false);
-			// The percentage bonus is recomputed only when bongBarValue1 is above 0. Otherwise
-			// collectFarmmynumber3 keeps the value it last held in this object.
+			// The percentage bonus is paid only when bongBarValue1 is above 0.
+			collectFarmmynumber3 = BigInteger.Zero;
 			if (PlayerPrefs.GetInt ("bongBarValue1") > 0) {
 				// Example: earned 1000 at a bonus of 20 gives 20000 / 100 = 200.
 				tempmynumber23 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue")), BigInteger.Parse (PlayerPrefs.GetInt ("bongPercentageValue1").ToString ()));
@@ -1750,8 +1754,8 @@ public partial class GameManager : MonoBehaviour
 		if (magicBallVideoFarmmarsbool) {
 			marsfarm.SetActive (false);
 
-			// The Mars bonus follows the same rule as earth. Without marsbongBarValue1 above 0,
-			// the previous collectFarmmynumbermars3 value is reused.
+			// The Mars bonus follows the same rule as earth: none without marsbongBarValue1 above 0.
+			collectFarmmynumbermars3 = BigInteger.Zero;
 			if (PlayerPrefs.GetInt ("marsbongBarValue1") > 0) {
 				tempmynumber25 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("marsearnedvalue")), BigInteger.Parse (PlayerPrefs.GetInt ("marsbongPercentageValue1").ToString ()));
 				collectFarmmynumbermars3 = BigInteger.Divide (tempmynumber25, BigInteger.Parse ("100"));

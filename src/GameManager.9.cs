@@ -877,7 +877,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt("L22.mars", 1);
 			}
 		}
-		else if (PlayerPrefs.GetInt("marsmaincurrentlevel23") == 0 && !this.marsEditMenu.activeSelf && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) >= BigInteger.Parse("80704505322479288320000") && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) < BigInteger.Parse("92233720368547758070000"))
+		else if (PlayerPrefs.GetInt("marsmaincurrentlevel23") == 0 && !this.marsEditMenu.activeSelf && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) >= BigInteger.Parse("80704505322479288320000") && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) < BigInteger.Parse("645636042579834306560000"))
 		{
 			for (int i = 1; i <= 23; i++)
 			{
@@ -916,7 +916,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt("L23.mars", 1);
 			}
 		}
-		else if (PlayerPrefs.GetInt("marsmaincurrentlevel24") == 0 && !this.marsEditMenu.activeSelf && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) >= BigInteger.Parse("92233720368547758070000") && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) < BigInteger.Parse("737869762948382064560000"))
+		else if (PlayerPrefs.GetInt("marsmaincurrentlevel24") == 0 && !this.marsEditMenu.activeSelf && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) >= BigInteger.Parse("645636042579834306560000") && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) < BigInteger.Parse("5165088340638674452480000"))
 		{
 			for (int i = 1; i <= 24; i++)
 			{
@@ -955,7 +955,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt("L24.mars", 1);
 			}
 		}
-		else if (PlayerPrefs.GetInt("marsmaincurrentlevel25") == 0 && !this.marsEditMenu.activeSelf && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) >= BigInteger.Parse("737869762948382064560000") && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) < BigInteger.Parse("5902958103587056516480000"))
+		else if (PlayerPrefs.GetInt("marsmaincurrentlevel25") == 0 && !this.marsEditMenu.activeSelf && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) >= BigInteger.Parse("5165088340638674452480000") && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) < BigInteger.Parse("41320706725109395619840000"))
 		{
 			for (int i = 1; i <= 25; i++)
 			{
@@ -994,7 +994,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt("L25.mars", 1);
 			}
 		}
-		else if (PlayerPrefs.GetInt("marsmaincurrentlevel26") == 0 && !this.marsEditMenu.activeSelf && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) >= BigInteger.Parse("5902958103587056516480000") && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) < BigInteger.Parse("47223664828696452131840000"))
+		else if (PlayerPrefs.GetInt("marsmaincurrentlevel26") == 0 && !this.marsEditMenu.activeSelf && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) >= BigInteger.Parse("41320706725109395619840000") && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) < BigInteger.Parse("330565653800875164958720000"))
 		{
 			for (int i = 1; i <= 26; i++)
 			{
@@ -1033,7 +1033,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt("L26.mars", 1);
 			}
 		}
-		else if (PlayerPrefs.GetInt("marsmaincurrentlevel27") == 0 && !this.marsEditMenu.activeSelf && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) >= BigInteger.Parse("47223664828696452131840000") && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) < BigInteger.Parse("377789318629571617064720000"))
+		else if (PlayerPrefs.GetInt("marsmaincurrentlevel27") == 0 && !this.marsEditMenu.activeSelf && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) >= BigInteger.Parse("330565653800875164958720000") && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) < BigInteger.Parse("2644525230407001319669760000"))
 		{
 			for (int i = 1; i <= 27; i++)
 			{
@@ -1072,7 +1072,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt("L27.mars", 1);
 			}
 		}
-		else if (PlayerPrefs.GetInt("marsmaincurrentlevel28") == 0 && !this.marsEditMenu.activeSelf && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) >= BigInteger.Parse("377789318629571617064720000") && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) < BigInteger.Parse("3022314549036572936437760000"))
+		else if (PlayerPrefs.GetInt("marsmaincurrentlevel28") == 0 && !this.marsEditMenu.activeSelf && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) >= BigInteger.Parse("2644525230407001319669760000") && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) < BigInteger.Parse("21156201843256010557358080000"))
 		{
 			for (int i = 1; i <= 28; i++)
 			{
@@ -1111,7 +1111,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt("L28.mars", 1);
 			}
 		}
-		else if (PlayerPrefs.GetInt("marsmaincurrentlevel29") == 0 && !this.marsEditMenu.activeSelf && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) >= BigInteger.Parse("3022314549036572936437760000") && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) < BigInteger.Parse("24178516392292583491502080000"))
+		else if (PlayerPrefs.GetInt("marsmaincurrentlevel29") == 0 && !this.marsEditMenu.activeSelf && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) >= BigInteger.Parse("21156201843256010557358080000") && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) < BigInteger.Parse("169249614746048084458864640000"))
 		{
 			for (int i = 1; i <= 29; i++)
 			{
@@ -1150,7 +1150,7 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt("L29.mars", 1);
 			}
 		}
-		else if (PlayerPrefs.GetInt("marsmaincurrentlevel30") == 0 && !this.marsEditMenu.activeSelf && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) >= BigInteger.Parse("24178516392292583491502080000"))
+		else if (PlayerPrefs.GetInt("marsmaincurrentlevel30") == 0 && !this.marsEditMenu.activeSelf && BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) >= BigInteger.Parse("169249614746048084458864640000"))
 		{
 			// Covers all 30 levels, so the loops below and this one span the same range here.
 			for (int i = 1; i <= 30; i++)

@@ -38,6 +38,10 @@ public class MarsLevelProgressTests
 
         scene = Play.Open("marsgamelevel=2", "marsmaincurrentlevel2=1", "marsmainonlyonelevel2=1", "marslevelindicate=\"35000\"");
         Assert.Equal(187f, scene.Find("marslevelIndicator").transform.localScale.x);
+
+        scene = Play.Open("marsgamelevel=23", "marsmaincurrentlevel23=1", "marsmainonlyonelevel23=1", "marslevelindicate=\"322818021289917153280000\"");
+        Assert.Equal(23, PlayerPrefs.GetInt("marsgamelevel"));
+        Assert.Equal(187f, scene.Find("marslevelIndicator").transform.localScale.x);
     }
 
     [Fact]

@@ -32,6 +32,22 @@ public class UnityAdsRewardedVideoTests
     }
 
     [Fact]
+    public void MarsFarmVideoPaysNoBonusOnceTheBarIsEmpty()
+    {
+        Scene scene = Play.Open("marsgamescore=\"1000\"", "marsearnedvalue=\"250\"", "marslevelindicate=\"0\"",
+            "marsbongBarValue1=1", "marsbongPercentageValue1=10");
+        scene.Click("marsmagicBallVideoFarmClick");
+        Assert.Equal("1525", PlayerPrefs.GetString("marsgamescore"));
+
+        PlayerPrefs.SetString("marsearnedvalue", "250");
+        PlayerPrefs.SetInt("marsbongBarValue1", 0);
+        scene.Click("marsmagicBallVideoFarmClick");
+        Assert.Equal("2025", PlayerPrefs.GetString("marsgamescore"));
+        Assert.Equal("1025", PlayerPrefs.GetString("marslevelindicate"));
+        Assert.Equal("you earned M 500", scene.Text("marswatchAdpopupLabel"));
+    }
+
+    [Fact]
     public void SkippedFarmVideoPaysNothing()
     {
         Scene scene = Play.Open("gamescore=\"1000\"", "earnedvalue=\"1000\"", "levelindicate=\"0\"");
