@@ -1327,21 +1327,21 @@ public partial class GameManager : MonoBehaviour
 		if (magicBallVideoFarmbool) {
 			farm.SetActive (false);
 			// The percentage bonus is paid only when bongBarValue1 is above 0.
-			collectFarmmynumber3 = BigInteger.Zero;
+			farmBonus = BigInteger.Zero;
 			if (PlayerPrefs.GetInt ("bongBarValue1") > 0) {
 				// Example: earned 1000 at a bonus of 20 gives 20000 / 100 = 200.
-				tempmynumber23 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue")), BigInteger.Parse (PlayerPrefs.GetInt ("bongPercentageValue1").ToString ()));
-				collectFarmmynumber3 = BigInteger.Divide (tempmynumber23, BigInteger.Parse ("100"));
+				farmBonusHundredths = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue")), BigInteger.Parse (PlayerPrefs.GetInt ("bongPercentageValue1").ToString ()));
+				farmBonus = BigInteger.Divide (farmBonusHundredths, BigInteger.Parse ("100"));
 			}
 
 
 			// The farm collection is doubled: earnedvalue is added twice, plus the bonus. With
 			// earned 1000 and bonus 200, the balance grows by 2200.
-			tempmynumber71 = BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) + BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue")) + collectFarmmynumber3 + BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue"));
-			PlayerPrefs.SetString ("gamescore", tempmynumber71.ToString ());
+			farmNewGamescore = BigInteger.Parse (PlayerPrefs.GetString ("gamescore")) + BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue")) + farmBonus + BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue"));
+			PlayerPrefs.SetString ("gamescore", farmNewGamescore.ToString ());
 
-			tempmynumber72 = BigInteger.Parse (PlayerPrefs.GetString ("FBIscore")) + BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue")) + collectFarmmynumber3 + BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue"));
-			PlayerPrefs.SetString ("FBIscore", tempmynumber72.ToString ());
+			farmNewFBIscore = BigInteger.Parse (PlayerPrefs.GetString ("FBIscore")) + BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue")) + farmBonus + BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue"));
+			PlayerPrefs.SetString ("FBIscore", farmNewFBIscore.ToString ());
 
 			if (PlayerPrefs.GetString ("gamescore").Length <= 6)
 			{
@@ -1355,7 +1355,7 @@ public partial class GameManager : MonoBehaviour
 
 			// levelindicate grows by the same doubled amount as the balance, so level progress
 			// tracks the full reward.
-			tempindicate = BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue")) + BigInteger.Parse (PlayerPrefs.GetString ("levelindicate")) + collectFarmmynumber3 + BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue"));
+			tempindicate = BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue")) + BigInteger.Parse (PlayerPrefs.GetString ("levelindicate")) + farmBonus + BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue"));
 			PlayerPrefs.SetString ("levelindicate", tempindicate.ToString ());
 
 			// Resetting the farm countdown restarts collection from zero time.
@@ -1438,7 +1438,7 @@ public partial class GameManager : MonoBehaviour
 
 			// The popup amount is taken before earnedvalue is set to "0". Doing it afterwards
 			// would report only the bonus.
-			tempmynumber73 = BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue")) + collectFarmmynumber3 + BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue"));
+			farmReward = BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue")) + farmBonus + BigInteger.Parse (PlayerPrefs.GetString ("earnedvalue"));
 			PlayerPrefs.SetInt ("farmtime", 0);
 			PlayerPrefs.SetString ("earnedvalue", "0");
 
@@ -1446,55 +1446,55 @@ public partial class GameManager : MonoBehaviour
 			commonlabeloperationvalues();
 			watchAdpopup.SetActive (true);
 			if (LocalizationManager.CurrentLanguageCode == "en") {
-				watchAdpopupLabel.text = "you earned $ " + Calculations (tempmynumber73.ToString ());
+				watchAdpopupLabel.text = "you earned $ " + Calculations (farmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "es") {
-				watchAdpopupLabel.text = "usted ganó $ " + Calculations (tempmynumber73.ToString ());
+				watchAdpopupLabel.text = "usted ganó $ " + Calculations (farmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "de") {
-				watchAdpopupLabel.text = "Sie verdient $ " + Calculations (tempmynumber73.ToString ());
+				watchAdpopupLabel.text = "Sie verdient $ " + Calculations (farmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "fr") {
-				watchAdpopupLabel.text = "tu as gagné $ " + Calculations (tempmynumber73.ToString ());
+				watchAdpopupLabel.text = "tu as gagné $ " + Calculations (farmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "zh") {
-				watchAdpopupLabel.text = "你赚取了 $ " + Calculations (tempmynumber73.ToString ());
+				watchAdpopupLabel.text = "你赚取了 $ " + Calculations (farmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "ru") {
-				watchAdpopupLabel.text = "Вы заработали $ " + Calculations (tempmynumber73.ToString ());
+				watchAdpopupLabel.text = "Вы заработали $ " + Calculations (farmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "pl") {
-				watchAdpopupLabel.text = "zarobiłeś $ " + Calculations (tempmynumber73.ToString ());
+				watchAdpopupLabel.text = "zarobiłeś $ " + Calculations (farmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "pt") {
-				watchAdpopupLabel.text = "você ganhou $ " + Calculations (tempmynumber73.ToString ());
+				watchAdpopupLabel.text = "você ganhou $ " + Calculations (farmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "nl") {
-				watchAdpopupLabel.text = "je hebt verdiend $ " + Calculations (tempmynumber73.ToString ());
+				watchAdpopupLabel.text = "je hebt verdiend $ " + Calculations (farmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "it") {
-				watchAdpopupLabel.text = "hai guadagnato $ " + Calculations (tempmynumber73.ToString ());
+				watchAdpopupLabel.text = "hai guadagnato $ " + Calculations (farmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "ko") {
-				watchAdpopupLabel.text = "당신은 적립 $ " + Calculations (tempmynumber73.ToString ());
+				watchAdpopupLabel.text = "당신은 적립 $ " + Calculations (farmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "tr") {
-				watchAdpopupLabel.text = "kazandın $ " + Calculations (tempmynumber73.ToString ());
+				watchAdpopupLabel.text = "kazandın $ " + Calculations (farmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "ar") {
-				watchAdpopupLabel.text = "لقد حصلت على $ " + Calculations (tempmynumber73.ToString ());
+				watchAdpopupLabel.text = "لقد حصلت على $ " + Calculations (farmReward.ToString ());
 			}
 			adBufferTimer = 0;
 			magicBallVideoFarmbool = false;
@@ -1755,16 +1755,16 @@ public partial class GameManager : MonoBehaviour
 			marsfarm.SetActive (false);
 
 			// The Mars bonus follows the same rule as earth: none without marsbongBarValue1 above 0.
-			collectFarmmynumbermars3 = BigInteger.Zero;
+			marsfarmBonus = BigInteger.Zero;
 			if (PlayerPrefs.GetInt ("marsbongBarValue1") > 0) {
-				tempmynumber25 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("marsearnedvalue")), BigInteger.Parse (PlayerPrefs.GetInt ("marsbongPercentageValue1").ToString ()));
-				collectFarmmynumbermars3 = BigInteger.Divide (tempmynumber25, BigInteger.Parse ("100"));
+				marsfarmBonusHundredths = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("marsearnedvalue")), BigInteger.Parse (PlayerPrefs.GetInt ("marsbongPercentageValue1").ToString ()));
+				marsfarmBonus = BigInteger.Divide (marsfarmBonusHundredths, BigInteger.Parse ("100"));
 			}
 
 			// Same doubling as earth: Mars earned 500 with a 10% bonus of 50 adds 1050 to
 			// marsgamescore. Mars has no FBIscore counterpart.
-			tempmynumber24 = BigInteger.Parse (PlayerPrefs.GetString ("marsgamescore")) + BigInteger.Parse (PlayerPrefs.GetString ("marsearnedvalue")) + collectFarmmynumbermars3 + BigInteger.Parse (PlayerPrefs.GetString ("marsearnedvalue"));
-			PlayerPrefs.SetString ("marsgamescore", tempmynumber24.ToString ());
+			marsfarmNewGamescore = BigInteger.Parse (PlayerPrefs.GetString ("marsgamescore")) + BigInteger.Parse (PlayerPrefs.GetString ("marsearnedvalue")) + marsfarmBonus + BigInteger.Parse (PlayerPrefs.GetString ("marsearnedvalue"));
+			PlayerPrefs.SetString ("marsgamescore", marsfarmNewGamescore.ToString ());
 
 			if (PlayerPrefs.GetString ("marsgamescore").Length <= 6)
 			{
@@ -1777,66 +1777,66 @@ public partial class GameManager : MonoBehaviour
 
 			}
 
-			tempindicatemars = BigInteger.Parse (PlayerPrefs.GetString ("marsearnedvalue")) + BigInteger.Parse (PlayerPrefs.GetString ("marslevelindicate")) + collectFarmmynumbermars3 + BigInteger.Parse (PlayerPrefs.GetString ("marsearnedvalue"));
+			tempindicatemars = BigInteger.Parse (PlayerPrefs.GetString ("marsearnedvalue")) + BigInteger.Parse (PlayerPrefs.GetString ("marslevelindicate")) + marsfarmBonus + BigInteger.Parse (PlayerPrefs.GetString ("marsearnedvalue"));
 			PlayerPrefs.SetString ("marslevelindicate", tempindicatemars.ToString ());
 
 			MarsCountDownTimer.instance.counterValue = 0;
 
 			// Taken before marsearnedvalue is cleared, so the popup shows the full doubled amount.
-			tempmynumber74 = BigInteger.Parse (PlayerPrefs.GetString ("marsearnedvalue")) + collectFarmmynumbermars3 + BigInteger.Parse (PlayerPrefs.GetString ("marsearnedvalue"));
+			marsfarmReward = BigInteger.Parse (PlayerPrefs.GetString ("marsearnedvalue")) + marsfarmBonus + BigInteger.Parse (PlayerPrefs.GetString ("marsearnedvalue"));
 			PlayerPrefs.SetInt ("marsfarmtime", 0);
 			PlayerPrefs.SetString ("marsearnedvalue", "0");
 			marswatchAdpopup.SetActive (true);
 			if (LocalizationManager.CurrentLanguageCode == "en") {
-				marswatchAdpopupLabel.text = "you earned M " + Calculations (tempmynumber74.ToString ());
+				marswatchAdpopupLabel.text = "you earned M " + Calculations (marsfarmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "es") {
-				marswatchAdpopupLabel.text = "usted ganó M " + Calculations (tempmynumber74.ToString ());
+				marswatchAdpopupLabel.text = "usted ganó M " + Calculations (marsfarmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "de") {
-				marswatchAdpopupLabel.text = "Sie verdient M " + Calculations (tempmynumber74.ToString ());
+				marswatchAdpopupLabel.text = "Sie verdient M " + Calculations (marsfarmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "fr") {
-				marswatchAdpopupLabel.text = "tu as gagné M " + Calculations (tempmynumber74.ToString ());
+				marswatchAdpopupLabel.text = "tu as gagné M " + Calculations (marsfarmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "zh") {
-				marswatchAdpopupLabel.text = "你赚取了 M " + Calculations (tempmynumber74.ToString ());
+				marswatchAdpopupLabel.text = "你赚取了 M " + Calculations (marsfarmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "ru") {
-				marswatchAdpopupLabel.text = "Вы заработали M " + Calculations (tempmynumber74.ToString ());
+				marswatchAdpopupLabel.text = "Вы заработали M " + Calculations (marsfarmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "pl") {
-				marswatchAdpopupLabel.text = "zarobiłeś M " + Calculations (tempmynumber74.ToString ());
+				marswatchAdpopupLabel.text = "zarobiłeś M " + Calculations (marsfarmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "pt") {
-				marswatchAdpopupLabel.text = "você ganhou M " + Calculations (tempmynumber74.ToString ());
+				marswatchAdpopupLabel.text = "você ganhou M " + Calculations (marsfarmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "nl") {
-				marswatchAdpopupLabel.text = "je hebt verdiend M " + Calculations (tempmynumber74.ToString ());
+				marswatchAdpopupLabel.text = "je hebt verdiend M " + Calculations (marsfarmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "it") {
-				marswatchAdpopupLabel.text = "hai guadagnato M " + Calculations (tempmynumber74.ToString ());
+				marswatchAdpopupLabel.text = "hai guadagnato M " + Calculations (marsfarmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "ko") {
-				marswatchAdpopupLabel.text = "당신은 적립 M " + Calculations (tempmynumber74.ToString ());
+				marswatchAdpopupLabel.text = "당신은 적립 M " + Calculations (marsfarmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "tr") {
-				marswatchAdpopupLabel.text = "kazandın M " + Calculations (tempmynumber74.ToString ());
+				marswatchAdpopupLabel.text = "kazandın M " + Calculations (marsfarmReward.ToString ());
 			}
 
 			if (LocalizationManager.CurrentLanguageCode == "ar") {
-				marswatchAdpopupLabel.text = "لقد حصلت على M " + Calculations (tempmynumber74.ToString ());
+				marswatchAdpopupLabel.text = "لقد حصلت على M " + Calculations (marsfarmReward.ToString ());
 			}
 			// The earth ad buffer is reset even though this is the Mars farm reward.
 			adBufferTimer = 0;
@@ -1854,8 +1854,8 @@ public partial class GameManager : MonoBehaviour
 				fbiGreenBtn.SetActive (true);
 
 				// Example: a balance of 1000 gives a 350 penalty, truncated by integer division.
-				tempmynumber46 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")), BigInteger.Parse ("35"));
-				tempmynumber47 = BigInteger.Divide (tempmynumber46, BigInteger.Parse ("100"));
+				fbiCard1Hundredths = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")), BigInteger.Parse ("35"));
+				fbiCard1Amount = BigInteger.Divide (fbiCard1Hundredths, BigInteger.Parse ("100"));
 
 				wildcardLabel.text = "X " + PlayerPrefs.GetInt ("wildcards");
 
@@ -1866,69 +1866,69 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("trackfbi1", 1);
 
 				if (LocalizationManager.CurrentLanguageCode == "en") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber47.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard1Amount.ToString ());
 					// Wildcard costs go with the card: 5 for card 1, 2 for card 4 and 3 for card
 					// 5. Several languages keep the English text.
 					greenLabel.text = "Pay 5 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "es") {
-					redLabel.text = "Penalización salaria $ " + Calculations (tempmynumber47.ToString ());
+					redLabel.text = "Penalización salaria $ " + Calculations (fbiCard1Amount.ToString ());
 					greenLabel.text = "Pagar 5 Comodines";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "de") {
-					redLabel.text = "Strafe zahlen $ " + Calculations (tempmynumber47.ToString ());
+					redLabel.text = "Strafe zahlen $ " + Calculations (fbiCard1Amount.ToString ());
 					greenLabel.text = "Bezahle 5 Sonderberechtigungen";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "fr") {
-					redLabel.text = "Pénalité salariale $ " + Calculations (tempmynumber47.ToString ());
+					redLabel.text = "Pénalité salariale $ " + Calculations (fbiCard1Amount.ToString ());
 					greenLabel.text = "Payez 5 Cartes sauvages";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "zh") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber47.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard1Amount.ToString ());
 					greenLabel.text = "Pay 5 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ru") {
-					redLabel.text = "Заплатить штра $ " + Calculations (tempmynumber47.ToString ());
+					redLabel.text = "Заплатить штра $ " + Calculations (fbiCard1Amount.ToString ());
 					greenLabel.text = "Заплати 5 подстановочных знака";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "pl") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber47.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard1Amount.ToString ());
 					greenLabel.text = "Pay 5 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "pt") {
-					redLabel.text = "Pagar Penalidade $ " + Calculations (tempmynumber47.ToString ());
+					redLabel.text = "Pagar Penalidade $ " + Calculations (fbiCard1Amount.ToString ());
 					greenLabel.text = "Pague 5 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "nl") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber47.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard1Amount.ToString ());
 					greenLabel.text = "Pay 5 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "it") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber47.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard1Amount.ToString ());
 					greenLabel.text = "Pay 5 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ko") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber47.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard1Amount.ToString ());
 					greenLabel.text = "Pay 5 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "tr") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber47.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard1Amount.ToString ());
 					greenLabel.text = "Pay 5 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ar") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber47.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard1Amount.ToString ());
 					greenLabel.text = "Pay 5 Wildcard";
 				}
 			} else if (fbiCardvalue == 4) {
@@ -1937,75 +1937,75 @@ public partial class GameManager : MonoBehaviour
 				fbiRedBtn.SetActive (true);
 				fbiGreenBtn.SetActive (true);
 
-				tempmynumber50 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")), BigInteger.Parse ("10"));
-				tempmynumber51 = BigInteger.Divide (tempmynumber50, BigInteger.Parse ("100"));
+				fbiCard4Hundredths = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")), BigInteger.Parse ("10"));
+				fbiCard4Amount = BigInteger.Divide (fbiCard4Hundredths, BigInteger.Parse ("100"));
 				wildcardLabel.text = "X " + PlayerPrefs.GetInt ("wildcards");
 				PlayerPrefs.SetInt ("trackfbi4", 1);
 
 
 
 				if (LocalizationManager.CurrentLanguageCode == "en") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber51.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard4Amount.ToString ());
 					greenLabel.text = "Pay 2 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "es") {
-					redLabel.text = "Penalización salaria $ " + Calculations (tempmynumber51.ToString ());
+					redLabel.text = "Penalización salaria $ " + Calculations (fbiCard4Amount.ToString ());
 					greenLabel.text = "Pagar 2 Comodines";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "de") {
-					redLabel.text = "Strafe zahlen $ " + Calculations (tempmynumber51.ToString ());
+					redLabel.text = "Strafe zahlen $ " + Calculations (fbiCard4Amount.ToString ());
 					greenLabel.text = "Bezahle 2 Sonderberechtigungen";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "fr") {
-					redLabel.text = "Pénalité salariale $ " + Calculations (tempmynumber51.ToString ());
+					redLabel.text = "Pénalité salariale $ " + Calculations (fbiCard4Amount.ToString ());
 					greenLabel.text = "Payez 2 Cartes sauvagess";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "zh") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber51.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard4Amount.ToString ());
 					greenLabel.text = "Pay 2 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ru") {
-					redLabel.text = "Заплатить штра $ " + Calculations (tempmynumber51.ToString ());
+					redLabel.text = "Заплатить штра $ " + Calculations (fbiCard4Amount.ToString ());
 					greenLabel.text = "Заплати 2 подстановочных знака";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "pl") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber51.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard4Amount.ToString ());
 					greenLabel.text = "Pay 2 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "pt") {
-					redLabel.text = "Pagar Penalidade $ " + Calculations (tempmynumber51.ToString ());
+					redLabel.text = "Pagar Penalidade $ " + Calculations (fbiCard4Amount.ToString ());
 					greenLabel.text = "Pague 2 Wild Cards";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "nl") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber51.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard4Amount.ToString ());
 					greenLabel.text = "Pay 2 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "it") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber51.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard4Amount.ToString ());
 					greenLabel.text = "Pay 2 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ko") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber51.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard4Amount.ToString ());
 					greenLabel.text = "Pay 2 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "tr") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber51.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard4Amount.ToString ());
 					greenLabel.text = "Pay 2 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ar") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber51.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard4Amount.ToString ());
 					greenLabel.text = "Pay 2 Wildcard";
 				}
 			} else if (fbiCardvalue == 5) {
@@ -2014,75 +2014,75 @@ public partial class GameManager : MonoBehaviour
 				fbiRedBtn.SetActive (true);
 				fbiGreenBtn.SetActive (true);
 
-				tempmynumber52 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")), BigInteger.Parse ("20"));
-				tempmynumber53 = BigInteger.Divide (tempmynumber52, BigInteger.Parse ("100"));
+				fbiCard5Hundredths = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")), BigInteger.Parse ("20"));
+				fbiCard5Amount = BigInteger.Divide (fbiCard5Hundredths, BigInteger.Parse ("100"));
 				wildcardLabel.text = "X " + PlayerPrefs.GetInt ("wildcards");
 				PlayerPrefs.SetInt ("trackfbi5", 1);
 
 
 
 				if (LocalizationManager.CurrentLanguageCode == "en") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber53.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard5Amount.ToString ());
 					greenLabel.text = "Pay 3 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "es") {
-					redLabel.text = "Penalización salaria $ " + Calculations (tempmynumber53.ToString ());
+					redLabel.text = "Penalización salaria $ " + Calculations (fbiCard5Amount.ToString ());
 					greenLabel.text = "Pagar 3 Comodines";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "de") {
-					redLabel.text = "Strafe zahlen $ " + Calculations (tempmynumber53.ToString ());
+					redLabel.text = "Strafe zahlen $ " + Calculations (fbiCard5Amount.ToString ());
 					greenLabel.text = "Bezahle 3 Sonderberechtigungen";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "fr") {
-					redLabel.text = "Pénalité salariale $ " + Calculations (tempmynumber53.ToString ());
+					redLabel.text = "Pénalité salariale $ " + Calculations (fbiCard5Amount.ToString ());
 					greenLabel.text = "Payez 3 Cartes sauvagess";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "zh") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber53.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard5Amount.ToString ());
 					greenLabel.text = "Pay 3 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ru") {
-					redLabel.text = "Заплатить штра $ " + Calculations (tempmynumber53.ToString ());
+					redLabel.text = "Заплатить штра $ " + Calculations (fbiCard5Amount.ToString ());
 					greenLabel.text = "Заплати 3 подстановочных знака";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "pl") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber53.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard5Amount.ToString ());
 					greenLabel.text = "Pay 3 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "pt") {
-					redLabel.text = "Pagar Penalidade $ " + Calculations (tempmynumber53.ToString ());
+					redLabel.text = "Pagar Penalidade $ " + Calculations (fbiCard5Amount.ToString ());
 					greenLabel.text = "Pague 3 Wild Cards";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "nl") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber53.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard5Amount.ToString ());
 					greenLabel.text = "Pay 3 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "it") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber53.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard5Amount.ToString ());
 					greenLabel.text = "Pay 3 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ko") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber53.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard5Amount.ToString ());
 					greenLabel.text = "Pay 3 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "tr") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber53.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard5Amount.ToString ());
 					greenLabel.text = "Pay 3 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ar") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber53.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard5Amount.ToString ());
 					greenLabel.text = "Pay 3 Wildcard";
 				}
 			}
@@ -2102,76 +2102,76 @@ public partial class GameManager : MonoBehaviour
 				// same 50%, for example 500 on a balance of 1000.
 				fbiRedBtn.SetActive (false);
 				fbiGreenBtn.SetActive (true);
-				tempmynumber48 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")), BigInteger.Parse ("50"));
-				tempmynumber49 = BigInteger.Divide (tempmynumber48, BigInteger.Parse ("100"));
+				fbiCard2Hundredths = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("gamescore")), BigInteger.Parse ("50"));
+				fbiCard2Amount = BigInteger.Divide (fbiCard2Hundredths, BigInteger.Parse ("100"));
 				wildcardLabel.text = "X " + PlayerPrefs.GetInt ("wildcards");
 				PlayerPrefs.SetInt ("trackfbi2", 1);
 
 				if (LocalizationManager.CurrentLanguageCode == "en") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber49.ToString ());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard2Amount.ToString ());
 					// The chained assignment gives greenLabel and fbiclaimRewardlabel the same
 					// text.
-					greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations (tempmynumber49.ToString ());
+					greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "es") {
-					redLabel.text = "Penalización salaria $ " + Calculations (tempmynumber49.ToString ());
-					greenLabel.text = fbiclaimRewardlabel.text = "RECLAMAR UNA\nBONIFICACIÓN DEL 50%\n $ " + Calculations (tempmynumber49.ToString ());
+					redLabel.text = "Penalización salaria $ " + Calculations (fbiCard2Amount.ToString ());
+					greenLabel.text = fbiclaimRewardlabel.text = "RECLAMAR UNA\nBONIFICACIÓN DEL 50%\n $ " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "de") {
-					redLabel.text = "Strafe zahlen $ " + Calculations (tempmynumber49.ToString ());
-					greenLabel.text = fbiclaimRewardlabel.text = "BEANSPRUCHE 50% BONUS\n $ " + Calculations (tempmynumber49.ToString ());
+					redLabel.text = "Strafe zahlen $ " + Calculations (fbiCard2Amount.ToString ());
+					greenLabel.text = fbiclaimRewardlabel.text = "BEANSPRUCHE 50% BONUS\n $ " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "fr") {
-					redLabel.text = "Pénalité salariale $ " + Calculations (tempmynumber49.ToString ());
-					greenLabel.text = fbiclaimRewardlabel.text = "RÉCLAMEZ 50% DE BONUS\n $ " + Calculations (tempmynumber49.ToString ());
+					redLabel.text = "Pénalité salariale $ " + Calculations (fbiCard2Amount.ToString ());
+					greenLabel.text = fbiclaimRewardlabel.text = "RÉCLAMEZ 50% DE BONUS\n $ " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "zh") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber49.ToString ());
-					greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations (tempmynumber49.ToString());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard2Amount.ToString ());
+					greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations (fbiCard2Amount.ToString());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ru") {
-					redLabel.text = "Заплатить штра $ " + Calculations (tempmynumber49.ToString ());
-					greenLabel.text = fbiclaimRewardlabel.text = "ПРЕТЕНЗИЯ 50% БОНУС\n $ " + Calculations (tempmynumber49.ToString ());
+					redLabel.text = "Заплатить штра $ " + Calculations (fbiCard2Amount.ToString ());
+					greenLabel.text = fbiclaimRewardlabel.text = "ПРЕТЕНЗИЯ 50% БОНУС\n $ " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "pl") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber49.ToString ());
-					greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations (tempmynumber49.ToString());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard2Amount.ToString ());
+					greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations (fbiCard2Amount.ToString());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "pt") {
-					redLabel.text = "Pagar Penalidade $ " + Calculations (tempmynumber49.ToString ());
-					greenLabel.text = fbiclaimRewardlabel.text = "REIVINDICAR 50% DE BÓNUS\n $ " + Calculations (tempmynumber49.ToString ());
+					redLabel.text = "Pagar Penalidade $ " + Calculations (fbiCard2Amount.ToString ());
+					greenLabel.text = fbiclaimRewardlabel.text = "REIVINDICAR 50% DE BÓNUS\n $ " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "nl") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber49.ToString ());
-					greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations (tempmynumber49.ToString());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard2Amount.ToString ());
+					greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations (fbiCard2Amount.ToString());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "it") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber49.ToString ());
-					greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations (tempmynumber49.ToString());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard2Amount.ToString ());
+					greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations (fbiCard2Amount.ToString());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ko") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber49.ToString ());
-					greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations (tempmynumber49.ToString());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard2Amount.ToString ());
+					greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations (fbiCard2Amount.ToString());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "tr") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber49.ToString ());
-					greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations (tempmynumber49.ToString());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard2Amount.ToString ());
+					greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations (fbiCard2Amount.ToString());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ar") {
-					redLabel.text = "Pay Penalty $ " + Calculations (tempmynumber49.ToString ());
-					greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations (tempmynumber49.ToString());
+					redLabel.text = "Pay Penalty $ " + Calculations (fbiCard2Amount.ToString ());
+					greenLabel.text = fbiclaimRewardlabel.text = "Claim 50% Bonus\n $ " + Calculations (fbiCard2Amount.ToString());
 				}
 			}
 			WatchAdRewardfbiDouble.SetActive (true);
@@ -2189,8 +2189,8 @@ public partial class GameManager : MonoBehaviour
 
 				// The Mars versions compute from marsgamescore but share the wildcards count with
 				// earth, and reuse the same temp fields as the earth branches.
-				tempmynumber46 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("marsgamescore")), BigInteger.Parse ("35"));
-				tempmynumber47 = BigInteger.Divide (tempmynumber46, BigInteger.Parse ("100"));
+				fbiCard1Hundredths = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("marsgamescore")), BigInteger.Parse ("35"));
+				fbiCard1Amount = BigInteger.Divide (fbiCard1Hundredths, BigInteger.Parse ("100"));
 
 				marswildcardLabel.text = "X " + PlayerPrefs.GetInt ("wildcards");
 
@@ -2199,67 +2199,67 @@ public partial class GameManager : MonoBehaviour
 				PlayerPrefs.SetInt ("marstrackfbi1", 1);
 
 				if (LocalizationManager.CurrentLanguageCode == "en") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber47.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard1Amount.ToString ());
 					marsgreenLabel.text = "Pay 5 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "es") {
-					marsredLabel.text = "Penalización salaria M " + Calculations (tempmynumber47.ToString ());
+					marsredLabel.text = "Penalización salaria M " + Calculations (fbiCard1Amount.ToString ());
 					marsgreenLabel.text = "Pagar 5 Comodines";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "de") {
-					marsredLabel.text = "Strafe zahlen M " + Calculations (tempmynumber47.ToString ());
+					marsredLabel.text = "Strafe zahlen M " + Calculations (fbiCard1Amount.ToString ());
 					marsgreenLabel.text = "Bezahle 5 Sonderberechtigungen";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "fr") {
-					marsredLabel.text = "Pénalité salariale M " + Calculations (tempmynumber47.ToString ());
+					marsredLabel.text = "Pénalité salariale M " + Calculations (fbiCard1Amount.ToString ());
 					marsgreenLabel.text = "Payez 5 Cartes sauvages";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "zh") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber47.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard1Amount.ToString ());
 					marsgreenLabel.text = "Pay 5 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ru") {
-					marsredLabel.text = "Заплатить штра M " + Calculations (tempmynumber47.ToString ());
+					marsredLabel.text = "Заплатить штра M " + Calculations (fbiCard1Amount.ToString ());
 					marsgreenLabel.text = "Заплати 5 подстановочных знака";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "pl") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber47.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard1Amount.ToString ());
 					marsgreenLabel.text = "Pay 5 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "pt") {
-					marsredLabel.text = "Pagar Penalidade M " + Calculations (tempmynumber47.ToString ());
+					marsredLabel.text = "Pagar Penalidade M " + Calculations (fbiCard1Amount.ToString ());
 					marsgreenLabel.text = "Pague 5 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "nl") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber47.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard1Amount.ToString ());
 					marsgreenLabel.text = "Pay 5 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "it") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber47.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard1Amount.ToString ());
 					marsgreenLabel.text = "Pay 5 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ko") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber47.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard1Amount.ToString ());
 					marsgreenLabel.text = "Pay 5 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "tr") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber47.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard1Amount.ToString ());
 					marsgreenLabel.text = "Pay 5 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ar") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber47.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard1Amount.ToString ());
 					marsgreenLabel.text = "Pay 5 Wildcard";
 				}
 			} else if (marsfbiCardvalue == 4) {
@@ -2268,75 +2268,75 @@ public partial class GameManager : MonoBehaviour
 				marsfbiRedBtn.SetActive (true);
 				marsfbiGreenBtn.SetActive (true);
 
-				tempmynumber50 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("marsgamescore")), BigInteger.Parse ("10"));
-				tempmynumber51 = BigInteger.Divide (tempmynumber50, BigInteger.Parse ("100"));
+				fbiCard4Hundredths = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("marsgamescore")), BigInteger.Parse ("10"));
+				fbiCard4Amount = BigInteger.Divide (fbiCard4Hundredths, BigInteger.Parse ("100"));
 				marswildcardLabel.text = "X " + PlayerPrefs.GetInt ("wildcards");
 				PlayerPrefs.SetInt ("marstrackfbi4", 1);
 
 
 
 				if (LocalizationManager.CurrentLanguageCode == "en") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber51.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard4Amount.ToString ());
 					marsgreenLabel.text = "Pay 2 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "es") {
-					marsredLabel.text = "Penalización salaria M " + Calculations (tempmynumber51.ToString ());
+					marsredLabel.text = "Penalización salaria M " + Calculations (fbiCard4Amount.ToString ());
 					marsgreenLabel.text = "Pagar 2 Comodines";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "de") {
-					marsredLabel.text = "Strafe zahlen M " + Calculations (tempmynumber51.ToString ());
+					marsredLabel.text = "Strafe zahlen M " + Calculations (fbiCard4Amount.ToString ());
 					marsgreenLabel.text = "Bezahle 2 Sonderberechtigungen";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "fr") {
-					marsredLabel.text = "Pénalité salariale M " + Calculations (tempmynumber51.ToString ());
+					marsredLabel.text = "Pénalité salariale M " + Calculations (fbiCard4Amount.ToString ());
 					marsgreenLabel.text = "Payez 2 Cartes sauvagess";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "zh") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber51.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard4Amount.ToString ());
 					marsgreenLabel.text = "Pay 2 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ru") {
-					marsredLabel.text = "Заплатить штра M " + Calculations (tempmynumber51.ToString ());
+					marsredLabel.text = "Заплатить штра M " + Calculations (fbiCard4Amount.ToString ());
 					marsgreenLabel.text = "Заплати 2 подстановочных знака";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "pl") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber51.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard4Amount.ToString ());
 					marsgreenLabel.text = "Pay 2 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "pt") {
-					marsredLabel.text = "Pagar Penalidade M " + Calculations (tempmynumber51.ToString ());
+					marsredLabel.text = "Pagar Penalidade M " + Calculations (fbiCard4Amount.ToString ());
 					marsgreenLabel.text = "Pague 2 Wild Cards";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "nl") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber51.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard4Amount.ToString ());
 					marsgreenLabel.text = "Pay 2 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "it") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber51.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard4Amount.ToString ());
 					marsgreenLabel.text = "Pay 2 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ko") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber51.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard4Amount.ToString ());
 					marsgreenLabel.text = "Pay 2 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "tr") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber51.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard4Amount.ToString ());
 					marsgreenLabel.text = "Pay 2 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ar") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber51.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard4Amount.ToString ());
 					marsgreenLabel.text = "Pay 2 Wildcard";
 				}
 			}
@@ -2346,8 +2346,8 @@ public partial class GameManager : MonoBehaviour
 				marsfbiRedBtn.SetActive (true);
 				marsfbiGreenBtn.SetActive (true);
 
-				tempmynumber52 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("marsgamescore")), BigInteger.Parse ("20"));
-				tempmynumber53 = BigInteger.Divide (tempmynumber52, BigInteger.Parse ("100"));
+				fbiCard5Hundredths = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("marsgamescore")), BigInteger.Parse ("20"));
+				fbiCard5Amount = BigInteger.Divide (fbiCard5Hundredths, BigInteger.Parse ("100"));
 				marswildcardLabel.text = "X " + PlayerPrefs.GetInt ("wildcards");
 				PlayerPrefs.SetInt ("marstrackfbi5", 1);
 
@@ -2355,67 +2355,67 @@ public partial class GameManager : MonoBehaviour
 
 
 				if (LocalizationManager.CurrentLanguageCode == "en") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber53.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard5Amount.ToString ());
 					marsgreenLabel.text = "Pay 3 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "es") {
-					marsredLabel.text = "Penalización salaria M " + Calculations (tempmynumber53.ToString ());
+					marsredLabel.text = "Penalización salaria M " + Calculations (fbiCard5Amount.ToString ());
 					marsgreenLabel.text = "Pagar 3 Comodines";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "de") {
-					marsredLabel.text = "Strafe zahlen M " + Calculations (tempmynumber53.ToString ());
+					marsredLabel.text = "Strafe zahlen M " + Calculations (fbiCard5Amount.ToString ());
 					marsgreenLabel.text = "Bezahle 3 Sonderberechtigungen";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "fr") {
-					marsredLabel.text = "Pénalité salariale M " + Calculations (tempmynumber53.ToString ());
+					marsredLabel.text = "Pénalité salariale M " + Calculations (fbiCard5Amount.ToString ());
 					marsgreenLabel.text = "Payez 3 Cartes sauvagess";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "zh") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber53.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard5Amount.ToString ());
 					marsgreenLabel.text = "Pay 3 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ru") {
-					marsredLabel.text = "Заплатить штра M " + Calculations (tempmynumber53.ToString ());
+					marsredLabel.text = "Заплатить штра M " + Calculations (fbiCard5Amount.ToString ());
 					marsgreenLabel.text = "Заплати 3 подстановочных знака";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "pl") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber53.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard5Amount.ToString ());
 					marsgreenLabel.text = "Pay 3 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "pt") {
-					marsredLabel.text = "Pagar Penalidade M " + Calculations (tempmynumber53.ToString ());
+					marsredLabel.text = "Pagar Penalidade M " + Calculations (fbiCard5Amount.ToString ());
 					marsgreenLabel.text = "Pague 3 Wild Cards";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "nl") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber53.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard5Amount.ToString ());
 					marsgreenLabel.text = "Pay 3 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "it") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber53.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard5Amount.ToString ());
 					marsgreenLabel.text = "Pay 3 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ko") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber53.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard5Amount.ToString ());
 					marsgreenLabel.text = "Pay 3 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "tr") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber53.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard5Amount.ToString ());
 					marsgreenLabel.text = "Pay 3 Wildcard";
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ar") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber53.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard5Amount.ToString ());
 					marsgreenLabel.text = "Pay 3 Wildcard";
 				}
 			}
@@ -2433,74 +2433,74 @@ public partial class GameManager : MonoBehaviour
 				// On Mars, too, card 2 offers only the 50% claim. For example, 2000 gives 1000.
 				marsfbiRedBtn.SetActive (false);
 				marsfbiGreenBtn.SetActive (true);
-				tempmynumber48 = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("marsgamescore")), BigInteger.Parse ("50"));
-				tempmynumber49 = BigInteger.Divide (tempmynumber48, BigInteger.Parse ("100"));
+				fbiCard2Hundredths = BigInteger.Multiply (BigInteger.Parse (PlayerPrefs.GetString ("marsgamescore")), BigInteger.Parse ("50"));
+				fbiCard2Amount = BigInteger.Divide (fbiCard2Hundredths, BigInteger.Parse ("100"));
 				marswildcardLabel.text = "X " + PlayerPrefs.GetInt ("wildcards");
 				PlayerPrefs.SetInt ("marstrackfbi2", 1);
 
 				if (LocalizationManager.CurrentLanguageCode == "en") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber49.ToString ());
-					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "Claim 50% Bonus\n M " + Calculations (tempmynumber49.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard2Amount.ToString ());
+					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "Claim 50% Bonus\n M " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "es") {
-					marsredLabel.text = "Penalización salaria M " + Calculations (tempmynumber49.ToString ());
-					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "RECLAMAR UNA\nBONIFICACIÓN DEL 50%\n M " + Calculations (tempmynumber49.ToString ());
+					marsredLabel.text = "Penalización salaria M " + Calculations (fbiCard2Amount.ToString ());
+					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "RECLAMAR UNA\nBONIFICACIÓN DEL 50%\n M " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "de") {
-					marsredLabel.text = "Strafe zahlen M " + Calculations (tempmynumber49.ToString ());
-					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "BEANSPRUCHE 50% BONUS\n M " + Calculations (tempmynumber49.ToString ());
+					marsredLabel.text = "Strafe zahlen M " + Calculations (fbiCard2Amount.ToString ());
+					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "BEANSPRUCHE 50% BONUS\n M " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "fr") {
-					marsredLabel.text = "Pénalité salariale M " + Calculations (tempmynumber49.ToString ());
-					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "RÉCLAMEZ 50% DE BONUS\n M " + Calculations (tempmynumber49.ToString ());
+					marsredLabel.text = "Pénalité salariale M " + Calculations (fbiCard2Amount.ToString ());
+					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "RÉCLAMEZ 50% DE BONUS\n M " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "zh") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber49.ToString ());
-					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "Claim 50% Bonus\n M " + Calculations (tempmynumber49.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard2Amount.ToString ());
+					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "Claim 50% Bonus\n M " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ru") {
-					marsredLabel.text = "Заплатить штра M " + Calculations (tempmynumber49.ToString ());
-					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "ПРЕТЕНЗИЯ 50% БОНУС\n M " + Calculations (tempmynumber49.ToString ());
+					marsredLabel.text = "Заплатить штра M " + Calculations (fbiCard2Amount.ToString ());
+					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "ПРЕТЕНЗИЯ 50% БОНУС\n M " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "pl") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber49.ToString ());
-					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "Claim 50% Bonus\n M " + Calculations (tempmynumber49.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard2Amount.ToString ());
+					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "Claim 50% Bonus\n M " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "pt") {
-					marsredLabel.text = "Pagar Penalidade M " + Calculations (tempmynumber49.ToString ());
-					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "REIVINDICAR 50% DE BÓNUS\n M " + Calculations (tempmynumber49.ToString ());
+					marsredLabel.text = "Pagar Penalidade M " + Calculations (fbiCard2Amount.ToString ());
+					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "REIVINDICAR 50% DE BÓNUS\n M " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "nl") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber49.ToString ());
-					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "Claim 50% Bonus\n M " + Calculations (tempmynumber49.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard2Amount.ToString ());
+					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "Claim 50% Bonus\n M " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "it") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber49.ToString ());
-					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "Claim 50% Bonus\n M " + Calculations (tempmynumber49.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard2Amount.ToString ());
+					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "Claim 50% Bonus\n M " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ko") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber49.ToString ());
-					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "Claim 50% Bonus\n M " + Calculations (tempmynumber49.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard2Amount.ToString ());
+					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "Claim 50% Bonus\n M " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "tr") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber49.ToString ());
-					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "Claim 50% Bonus\n M " + Calculations (tempmynumber49.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard2Amount.ToString ());
+					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "Claim 50% Bonus\n M " + Calculations (fbiCard2Amount.ToString ());
 				} 
 
 				if (LocalizationManager.CurrentLanguageCode == "ar") {
-					marsredLabel.text = "Pay Penalty M " + Calculations (tempmynumber49.ToString ());
-					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "Claim 50% Bonus\n M " + Calculations (tempmynumber49.ToString ());
+					marsredLabel.text = "Pay Penalty M " + Calculations (fbiCard2Amount.ToString ());
+					marsgreenLabel.text = marsfbiclaimRewardlabel.text = "Claim 50% Bonus\n M " + Calculations (fbiCard2Amount.ToString ());
 				}
 			}
 

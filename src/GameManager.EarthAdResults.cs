@@ -16,21 +16,21 @@ public partial class GameManager : MonoBehaviour {
 			// The farm object is hidden first so it cannot be collected a second time while the
 			// reward is being applied.
 			farm.SetActive(false);
-			collectFarmmynumber3 = BigInteger.Zero;
+			farmBonus = BigInteger.Zero;
 			if(PlayerPrefs.GetInt("bongBarValue1") > 0) {
 				// The bonus is earnedvalue times bongPercentageValue1, divided by 100 afterwards.
 				// With 1,000 earned and a percentage of 25, this gives 25,000, then 250 on the
 				// next line. Multiplying first keeps the precision that BigInteger division would
 				// otherwise truncate.
-				tempmynumber23 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue1").ToString()));
+				farmBonusHundredths = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")), BigInteger.Parse(PlayerPrefs.GetInt("bongPercentageValue1").ToString()));
 				// BigInteger.Divide truncates toward zero, so 1,099 × 1 / 100 gives 10, not 10.99.
-				collectFarmmynumber3 = BigInteger.Divide(tempmynumber23, BigInteger.Parse("100"));
+				farmBonus = BigInteger.Divide(farmBonusHundredths, BigInteger.Parse("100"));
 			}	
 			// The score gains earnedvalue twice, which is the doubled farm payout, plus the bonus.
 			// Every value here is parsed from a stored string, so a missing or non-numeric key
 			// throws a FormatException and stops the payout part way.
-			tempmynumber71 = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) + BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) + collectFarmmynumber3 + BigInteger.Parse(PlayerPrefs.GetString("earnedvalue"));
-			PlayerPrefs.SetString("gamescore", tempmynumber71.ToString());
+			farmNewGamescore = BigInteger.Parse(PlayerPrefs.GetString("gamescore")) + BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) + farmBonus + BigInteger.Parse(PlayerPrefs.GetString("earnedvalue"));
+			PlayerPrefs.SetString("gamescore", farmNewGamescore.ToString());
 
 			// Scores of up to six digits go through CalculationBelow, and longer ones through
 			// Calculations. The test counts string characters, so a minus sign would count as one
@@ -44,7 +44,7 @@ public partial class GameManager : MonoBehaviour {
 
 			// levelindicate grows by the same amount as gamescore, so level progress follows the
 			// full doubled payout.
-			tempindicate = BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) + BigInteger.Parse(PlayerPrefs.GetString("levelindicate")) + collectFarmmynumber3 + BigInteger.Parse(PlayerPrefs.GetString("earnedvalue"));
+			tempindicate = BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) + BigInteger.Parse(PlayerPrefs.GetString("levelindicate")) + farmBonus + BigInteger.Parse(PlayerPrefs.GetString("earnedvalue"));
 			PlayerPrefs.SetString ("levelindicate",tempindicate.ToString());
 			// Setting counterValue to zero restarts the farm countdown once the output has been
 			// collected.
@@ -121,7 +121,7 @@ public partial class GameManager : MonoBehaviour {
 			PlayerPrefs.SetString("sysString", System.DateTime.Now.ToBinary().ToString());
 			// The popup total repeats the payout sum without gamescore: earnedvalue twice plus the
 			// bonus. For example, 1,000 earned with a 250 bonus shows 2,250.
-			tempmynumber73 = BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) + collectFarmmynumber3 + BigInteger.Parse(PlayerPrefs.GetString("earnedvalue"));
+			farmReward = BigInteger.Parse(PlayerPrefs.GetString("earnedvalue")) + farmBonus + BigInteger.Parse(PlayerPrefs.GetString("earnedvalue"));
          	PlayerPrefs.SetInt("farmtime", 0);
              // earnedvalue is cleared only after every mission check and the popup total have read
              // it. Moving this reset earlier would make those checks see zero.
@@ -131,43 +131,43 @@ public partial class GameManager : MonoBehaviour {
 			// The codes are matched one by one. A language code outside these thirteen leaves the
 			// popup label with its previous text.
 			if(LocalizationManager.CurrentLanguageCode == "en"){
-				watchAdpopupLabel.text = "you earned $ "+Calculations(tempmynumber73.ToString());
+				watchAdpopupLabel.text = "you earned $ "+Calculations(farmReward.ToString());
 			}
 			if(LocalizationManager.CurrentLanguageCode == "es"){
-					watchAdpopupLabel.text = "usted ganó $ "+Calculations(tempmynumber73.ToString());
+					watchAdpopupLabel.text = "usted ganó $ "+Calculations(farmReward.ToString());
 			}
 			if(LocalizationManager.CurrentLanguageCode == "de"){
-					watchAdpopupLabel.text = "Sie verdient $ "+Calculations(tempmynumber73.ToString());
+					watchAdpopupLabel.text = "Sie verdient $ "+Calculations(farmReward.ToString());
 			}
 			if(LocalizationManager.CurrentLanguageCode == "fr"){
-					watchAdpopupLabel.text = "tu as gagné $ "+Calculations(tempmynumber73.ToString());
+					watchAdpopupLabel.text = "tu as gagné $ "+Calculations(farmReward.ToString());
 			}
 			if(LocalizationManager.CurrentLanguageCode == "zh"){
-					watchAdpopupLabel.text = "你赚取了 $ "+Calculations(tempmynumber73.ToString());
+					watchAdpopupLabel.text = "你赚取了 $ "+Calculations(farmReward.ToString());
 			}
 			if(LocalizationManager.CurrentLanguageCode == "ru"){
-					watchAdpopupLabel.text = "Вы заработали $ "+Calculations(tempmynumber73.ToString());
+					watchAdpopupLabel.text = "Вы заработали $ "+Calculations(farmReward.ToString());
 			}
 			if(LocalizationManager.CurrentLanguageCode == "pl"){
-					watchAdpopupLabel.text = "zarobiłeś $ "+Calculations(tempmynumber73.ToString());
+					watchAdpopupLabel.text = "zarobiłeś $ "+Calculations(farmReward.ToString());
 			}
 			if(LocalizationManager.CurrentLanguageCode == "pt"){
-					watchAdpopupLabel.text = "você ganhou $ "+Calculations(tempmynumber73.ToString());
+					watchAdpopupLabel.text = "você ganhou $ "+Calculations(farmReward.ToString());
 			}
 			if(LocalizationManager.CurrentLanguageCode == "nl"){
-					watchAdpopupLabel.text = "je hebt verdiend $ "+Calculations(tempmynumber73.ToString());
+					watchAdpopupLabel.text = "je hebt verdiend $ "+Calculations(farmReward.ToString());
 			}
 			if(LocalizationManager.CurrentLanguageCode == "it"){
-					watchAdpopupLabel.text = "hai guadagnato $ "+Calculations(tempmynumber73.ToString());
+					watchAdpopupLabel.text = "hai guadagnato $ "+Calculations(farmReward.ToString());
 			}
 			if(LocalizationManager.CurrentLanguageCode == "ko"){
-					watchAdpopupLabel.text = "당신은 적립 $ "+Calculations(tempmynumber73.ToString());
+					watchAdpopupLabel.text = "당신은 적립 $ "+Calculations(farmReward.ToString());
 			}
 		      if(LocalizationManager.CurrentLanguageCode == "tr"){
-		          	watchAdpopupLabel.text = "kazandın $ "+Calculations(tempmynumber73.ToString());
+		          	watchAdpopupLabel.text = "kazandın $ "+Calculations(farmReward.ToString());
 		      }
 		      if(LocalizationManager.CurrentLanguageCode == "ar"){
-			       watchAdpopupLabel.text = "لقد حصلت على $ "+Calculations(tempmynumber73.ToString());
+			       watchAdpopupLabel.text = "لقد حصلت على $ "+Calculations(farmReward.ToString());
 		      }
 			 // adBufferTimer is reset on Finished and Skipped but not on Failed, so a failed show
 			 // leaves the buffer timer where it was.
@@ -234,63 +234,63 @@ public partial class GameManager : MonoBehaviour {
 				fbiGreenBtn.SetActive(true);
 				// The penalty is gamescore × 35 / 100, truncated. A score of 1,000 gives 350, and
 				// a score of 19 gives 6.
-				tempmynumber46 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")), BigInteger.Parse("35"));
-           		tempmynumber47 = BigInteger.Divide(tempmynumber46, BigInteger.Parse("100"));
+				fbiCard1Hundredths = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")), BigInteger.Parse("35"));
+           		fbiCard1Amount = BigInteger.Divide(fbiCard1Hundredths, BigInteger.Parse("100"));
 		   		wildcardLabel.text = "X "+PlayerPrefs.GetInt("wildcards");
 				// The trackfbiN key records which card was revealed, so a later handler knows
 				// which penalty applies.
 				PlayerPrefs.SetInt("trackfbi1",1);
 				if(LocalizationManager.CurrentLanguageCode == "en"){
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber47.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard1Amount.ToString());
 					greenLabel.text = "Pay 5 Wildcard";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "es"){
-					redLabel.text = "Penalización salaria $ "+Calculations(tempmynumber47.ToString());
+					redLabel.text = "Penalización salaria $ "+Calculations(fbiCard1Amount.ToString());
 					greenLabel.text = "Pagar 5 Comodines";
 				}
 					if(LocalizationManager.CurrentLanguageCode == "de"){
-					redLabel.text = "Strafe zahlen $ "+Calculations(tempmynumber47.ToString());
+					redLabel.text = "Strafe zahlen $ "+Calculations(fbiCard1Amount.ToString());
 					greenLabel.text = "Bezahle 5 Sonderberechtigungen";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "fr"){
-					redLabel.text = "Pénalité salariale $ "+Calculations(tempmynumber47.ToString());
+					redLabel.text = "Pénalité salariale $ "+Calculations(fbiCard1Amount.ToString());
 					greenLabel.text = "Payez 5 Cartes sauvages";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "zh"){
 					// Here the zh, pl, nl, it, ko, tr and ar codes set the English wording.
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber47.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard1Amount.ToString());
 					greenLabel.text = "Pay 5 Wildcard";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "ru"){
-					redLabel.text = "Заплатить штра $ "+Calculations(tempmynumber47.ToString());
+					redLabel.text = "Заплатить штра $ "+Calculations(fbiCard1Amount.ToString());
 					greenLabel.text = "Заплати 5 подстановочных знака";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "pl"){
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber47.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard1Amount.ToString());
 					greenLabel.text = "Pay 5 Wildcard";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "pt"){
-					redLabel.text = "Pagar Penalidade $ "+Calculations(tempmynumber47.ToString());
+					redLabel.text = "Pagar Penalidade $ "+Calculations(fbiCard1Amount.ToString());
 					greenLabel.text = "Pague 5 Wildcard";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "nl"){
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber47.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard1Amount.ToString());
 					greenLabel.text = "Pay 5 Wildcard";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "it"){
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber47.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard1Amount.ToString());
 					greenLabel.text = "Pay 5 Wildcard";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "ko"){
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber47.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard1Amount.ToString());
 					greenLabel.text = "Pay 5 Wildcard";
 				}
 		      if(LocalizationManager.CurrentLanguageCode == "tr"){
-			        redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber47.ToString());
+			        redLabel.text = "Pay Penalty $ "+Calculations(fbiCard1Amount.ToString());
 			        greenLabel.text = "Pay 5 Wildcard";
 		      }
 		      if(LocalizationManager.CurrentLanguageCode == "ar"){
-			        redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber47.ToString());
+			        redLabel.text = "Pay Penalty $ "+Calculations(fbiCard1Amount.ToString());
 			        greenLabel.text = "Pay 5 Wildcard";
 		      }
 		   }
@@ -300,60 +300,60 @@ public partial class GameManager : MonoBehaviour {
 				fbicards[5].spriteName = "4";
 				fbiRedBtn.SetActive(true);
 				fbiGreenBtn.SetActive(true);
-				tempmynumber50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")), BigInteger.Parse("10"));
-				tempmynumber51 = BigInteger.Divide(tempmynumber50, BigInteger.Parse("100"));
+				fbiCard4Hundredths = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")), BigInteger.Parse("10"));
+				fbiCard4Amount = BigInteger.Divide(fbiCard4Hundredths, BigInteger.Parse("100"));
 		   		wildcardLabel.text = "X "+PlayerPrefs.GetInt("wildcards");
 				PlayerPrefs.SetInt("trackfbi4",1);
 				if(LocalizationManager.CurrentLanguageCode == "en"){
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber51.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard4Amount.ToString());
 					greenLabel.text = "Pay 2 Wildcard";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "es"){
-					redLabel.text = "Penalización salaria $ "+Calculations(tempmynumber51.ToString());
+					redLabel.text = "Penalización salaria $ "+Calculations(fbiCard4Amount.ToString());
 					greenLabel.text = "Pagar 2 Comodines";
 				}
 					if(LocalizationManager.CurrentLanguageCode == "de"){
-					redLabel.text = "Strafe zahlen $ "+Calculations(tempmynumber51.ToString());
+					redLabel.text = "Strafe zahlen $ "+Calculations(fbiCard4Amount.ToString());
 					greenLabel.text = "Bezahle 2 Sonderberechtigungen";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "fr"){
-					redLabel.text = "Pénalité salariale $ "+Calculations(tempmynumber51.ToString());
+					redLabel.text = "Pénalité salariale $ "+Calculations(fbiCard4Amount.ToString());
 					greenLabel.text = "Payez 2 Cartes sauvagess";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "zh"){
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber51.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard4Amount.ToString());
 					greenLabel.text = "Pay 2 Wildcard";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "ru"){
-					redLabel.text = "Заплатить штра $ "+Calculations(tempmynumber51.ToString());
+					redLabel.text = "Заплатить штра $ "+Calculations(fbiCard4Amount.ToString());
 					greenLabel.text = "Заплати 2 подстановочных знака";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "pl"){
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber51.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard4Amount.ToString());
 					greenLabel.text = "Pay 2 Wildcard";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "pt"){
-					redLabel.text = "Pagar Penalidade $ "+Calculations(tempmynumber51.ToString());
+					redLabel.text = "Pagar Penalidade $ "+Calculations(fbiCard4Amount.ToString());
 					greenLabel.text = "Pague 2 Wild Cards";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "nl"){
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber51.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard4Amount.ToString());
 					greenLabel.text = "Pay 2 Wildcard";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "it"){
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber51.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard4Amount.ToString());
 					greenLabel.text = "Pay 2 Wildcard";
 				}
 				 if(LocalizationManager.CurrentLanguageCode == "ko"){
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber51.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard4Amount.ToString());
 					greenLabel.text = "Pay 2 Wildcard";
 				}
 		          if(LocalizationManager.CurrentLanguageCode == "tr"){
-			        redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber51.ToString());
+			        redLabel.text = "Pay Penalty $ "+Calculations(fbiCard4Amount.ToString());
 			       greenLabel.text = "Pay 2 Wildcard";
 		          }
 		          if(LocalizationManager.CurrentLanguageCode == "ar"){
-			       redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber51.ToString());
+			       redLabel.text = "Pay Penalty $ "+Calculations(fbiCard4Amount.ToString());
 			       greenLabel.text = "Pay 2 Wildcard";
 		         }
 		   }
@@ -363,60 +363,60 @@ public partial class GameManager : MonoBehaviour {
 				fbicards[5].spriteName = "5";
 				fbiRedBtn.SetActive(true);
 				fbiGreenBtn.SetActive(true);
-				tempmynumber52 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")), BigInteger.Parse("20"));
-				tempmynumber53 = BigInteger.Divide(tempmynumber52, BigInteger.Parse("100"));
+				fbiCard5Hundredths = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("gamescore")), BigInteger.Parse("20"));
+				fbiCard5Amount = BigInteger.Divide(fbiCard5Hundredths, BigInteger.Parse("100"));
 		   		wildcardLabel.text = "X "+PlayerPrefs.GetInt("wildcards");
 				PlayerPrefs.SetInt("trackfbi5",1);
 				if(LocalizationManager.CurrentLanguageCode == "en"){
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber53.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard5Amount.ToString());
 					greenLabel.text = "Pay 3 Wildcard";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "es"){
-					redLabel.text = "Penalización salaria $ "+Calculations(tempmynumber53.ToString());
+					redLabel.text = "Penalización salaria $ "+Calculations(fbiCard5Amount.ToString());
 					greenLabel.text = "Pagar 3 Comodines";
 				}
 					if(LocalizationManager.CurrentLanguageCode == "de"){
-					redLabel.text = "Strafe zahlen $ "+Calculations(tempmynumber53.ToString());
+					redLabel.text = "Strafe zahlen $ "+Calculations(fbiCard5Amount.ToString());
 					greenLabel.text = "Bezahle 3 Sonderberechtigungen";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "fr"){
-					redLabel.text = "Pénalité salariale $ "+Calculations(tempmynumber53.ToString());
+					redLabel.text = "Pénalité salariale $ "+Calculations(fbiCard5Amount.ToString());
 					greenLabel.text = "Payez 3 Cartes sauvagess";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "zh"){
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber53.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard5Amount.ToString());
 					greenLabel.text = "Pay 3 Wildcard";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "ru"){
-					redLabel.text = "Заплатить штра $ "+Calculations(tempmynumber53.ToString());
+					redLabel.text = "Заплатить штра $ "+Calculations(fbiCard5Amount.ToString());
 					greenLabel.text = "Заплати 3 подстановочных знака";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "pl"){
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber53.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard5Amount.ToString());
 					greenLabel.text = "Pay 3 Wildcard";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "pt"){
-					redLabel.text = "Pagar Penalidade $ "+Calculations(tempmynumber53.ToString());
+					redLabel.text = "Pagar Penalidade $ "+Calculations(fbiCard5Amount.ToString());
 					greenLabel.text = "Pague 3 Wild Cards";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "nl"){
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber53.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard5Amount.ToString());
 					greenLabel.text = "Pay 3 Wildcard";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "it"){
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber53.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard5Amount.ToString());
 					greenLabel.text = "Pay 3 Wildcard";
 				}
 				if(LocalizationManager.CurrentLanguageCode == "ko"){
-					redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber53.ToString());
+					redLabel.text = "Pay Penalty $ "+Calculations(fbiCard5Amount.ToString());
 					greenLabel.text = "Pay 3 Wildcard";
 				}
 		      if(LocalizationManager.CurrentLanguageCode == "tr"){
-			        redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber53.ToString());
+			        redLabel.text = "Pay Penalty $ "+Calculations(fbiCard5Amount.ToString());
 			        greenLabel.text = "Pay 3 Wildcard";
 		      }
 		      if(LocalizationManager.CurrentLanguageCode == "ar"){
-			        redLabel.text = "Pay Penalty $ "+Calculations(tempmynumber53.ToString());
+			        redLabel.text = "Pay Penalty $ "+Calculations(fbiCard5Amount.ToString());
 			        greenLabel.text = "Pay 3 Wildcard";
 		      }
 		   }

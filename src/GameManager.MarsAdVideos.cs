@@ -453,23 +453,23 @@ public partial class GameManager : MonoBehaviour
                     marsfarm.SetActive(false);
 
                     // Without a bonus bar this harvest pays no bonus.
-                    collectFarmmynumbermars3 = BigInteger.Zero;
+                    marsfarmBonus = BigInteger.Zero;
                     if (PlayerPrefs.GetInt("marsbongBarValue1") > 0)
                     {
                         // Bonus is the percentage in marsbongPercentageValue1 applied to the
                         // earned value, with integer division dropping the remainder: earned 250
                         // at 15 percent gives 3750 / 100 = 37. It is computed only while
                         // marsbongBarValue1 is above zero.
-                        tempmynumber25 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsearnedvalue")), BigInteger.Parse(PlayerPrefs.GetInt("marsbongPercentageValue1").ToString()));
-                        collectFarmmynumbermars3 = BigInteger.Divide(tempmynumber25, BigInteger.Parse("100"));
+                        marsfarmBonusHundredths = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsearnedvalue")), BigInteger.Parse(PlayerPrefs.GetInt("marsbongPercentageValue1").ToString()));
+                        marsfarmBonus = BigInteger.Divide(marsfarmBonusHundredths, BigInteger.Parse("100"));
                     }
 
 
                     // The earned value is added twice, which makes the doubled payout: score 1000,
                     // earned 250 and bonus 37 give 1000 + 250 + 37 + 250 = 1537. BigInteger.Parse
                     // throws if any of these stored strings is empty or not a number.
-                    tempmynumber24 = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) + BigInteger.Parse(PlayerPrefs.GetString("marsearnedvalue")) + collectFarmmynumbermars3 + BigInteger.Parse(PlayerPrefs.GetString("marsearnedvalue"));
-                    PlayerPrefs.SetString("marsgamescore", tempmynumber24.ToString());
+                    marsfarmNewGamescore = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) + BigInteger.Parse(PlayerPrefs.GetString("marsearnedvalue")) + marsfarmBonus + BigInteger.Parse(PlayerPrefs.GetString("marsearnedvalue"));
+                    PlayerPrefs.SetString("marsgamescore", marsfarmNewGamescore.ToString());
 
                     // Scores of up to six characters go through CalculationBelow and longer ones
                     // through Calculations, so the label format changes at 1000000.
@@ -484,7 +484,7 @@ public partial class GameManager : MonoBehaviour
 
                     // marslevelindicate grows by the same doubled amount as the score, so the two
                     // stay in step.
-                    tempindicatemars = BigInteger.Parse(PlayerPrefs.GetString("marsearnedvalue")) + BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) + collectFarmmynumbermars3 + BigInteger.Parse(PlayerPrefs.GetString("marsearnedvalue"));
+                    tempindicatemars = BigInteger.Parse(PlayerPrefs.GetString("marsearnedvalue")) + BigInteger.Parse(PlayerPrefs.GetString("marslevelindicate")) + marsfarmBonus + BigInteger.Parse(PlayerPrefs.GetString("marsearnedvalue"));
                     PlayerPrefs.SetString("marslevelindicate", tempindicatemars.ToString());
 
                     // The harvest countdown restarts from zero after the payout.
@@ -493,7 +493,7 @@ public partial class GameManager : MonoBehaviour
                     // This is the amount shown in the earnings popup: 250 + 37 + 250 = 537. It
                     // must be taken before marsearnedvalue is reset below, or the popup would show
                     // only the bonus.
-                    tempmynumber74 = BigInteger.Parse(PlayerPrefs.GetString("marsearnedvalue")) + collectFarmmynumbermars3 + BigInteger.Parse(PlayerPrefs.GetString("marsearnedvalue"));
+                    marsfarmReward = BigInteger.Parse(PlayerPrefs.GetString("marsearnedvalue")) + marsfarmBonus + BigInteger.Parse(PlayerPrefs.GetString("marsearnedvalue"));
 
                     PlayerPrefs.SetInt("marsfarmtime", 0);
                     // Resetting the stored earnings to "0" keeps the same harvest from being paid
@@ -506,55 +506,55 @@ public partial class GameManager : MonoBehaviour
                     // listed, the label keeps its previous text while the popup still opens.
                     if (I2.Loc.LocalizationManager.CurrentLanguageCode == "en")
                     {
-                        marswatchAdpopupLabel.text = "you earned M " + Calculations(tempmynumber74.ToString());
+                        marswatchAdpopupLabel.text = "you earned M " + Calculations(marsfarmReward.ToString());
                     }
                     if (I2.Loc.LocalizationManager.CurrentLanguageCode == "es")
                     {
-                        marswatchAdpopupLabel.text = "usted ganó M " + Calculations(tempmynumber74.ToString());
+                        marswatchAdpopupLabel.text = "usted ganó M " + Calculations(marsfarmReward.ToString());
                     }
                     if (I2.Loc.LocalizationManager.CurrentLanguageCode == "de")
                     {
-                        marswatchAdpopupLabel.text = "Sie verdient M " + Calculations(tempmynumber74.ToString());
+                        marswatchAdpopupLabel.text = "Sie verdient M " + Calculations(marsfarmReward.ToString());
                     }
                     if (I2.Loc.LocalizationManager.CurrentLanguageCode == "fr")
                     {
-                        marswatchAdpopupLabel.text = "tu as gagné M " + Calculations(tempmynumber74.ToString());
+                        marswatchAdpopupLabel.text = "tu as gagné M " + Calculations(marsfarmReward.ToString());
                     }
                     if (I2.Loc.LocalizationManager.CurrentLanguageCode == "zh")
                     {
-                        marswatchAdpopupLabel.text = "你赚取了 M " + Calculations(tempmynumber74.ToString());
+                        marswatchAdpopupLabel.text = "你赚取了 M " + Calculations(marsfarmReward.ToString());
                     }
                     if (I2.Loc.LocalizationManager.CurrentLanguageCode == "ru")
                     {
-                        marswatchAdpopupLabel.text = "Вы заработали M " + Calculations(tempmynumber74.ToString());
+                        marswatchAdpopupLabel.text = "Вы заработали M " + Calculations(marsfarmReward.ToString());
                     }
                     if (I2.Loc.LocalizationManager.CurrentLanguageCode == "pl")
                     {
-                        marswatchAdpopupLabel.text = "zarobiłeś M " + Calculations(tempmynumber74.ToString());
+                        marswatchAdpopupLabel.text = "zarobiłeś M " + Calculations(marsfarmReward.ToString());
                     }
                     if (I2.Loc.LocalizationManager.CurrentLanguageCode == "pt")
                     {
-                        marswatchAdpopupLabel.text = "você ganhou M " + Calculations(tempmynumber74.ToString());
+                        marswatchAdpopupLabel.text = "você ganhou M " + Calculations(marsfarmReward.ToString());
                     }
                     if (I2.Loc.LocalizationManager.CurrentLanguageCode == "nl")
                     {
-                        marswatchAdpopupLabel.text = "je hebt verdiend M " + Calculations(tempmynumber74.ToString());
+                        marswatchAdpopupLabel.text = "je hebt verdiend M " + Calculations(marsfarmReward.ToString());
                     }
                     if (I2.Loc.LocalizationManager.CurrentLanguageCode == "it")
                     {
-                        marswatchAdpopupLabel.text = "hai guadagnato M " + Calculations(tempmynumber74.ToString());
+                        marswatchAdpopupLabel.text = "hai guadagnato M " + Calculations(marsfarmReward.ToString());
                     }
                     if (I2.Loc.LocalizationManager.CurrentLanguageCode == "ko")
                     {
-                        marswatchAdpopupLabel.text = "당신은 적립 M " + Calculations(tempmynumber74.ToString());
+                        marswatchAdpopupLabel.text = "당신은 적립 M " + Calculations(marsfarmReward.ToString());
                     }
                     if (I2.Loc.LocalizationManager.CurrentLanguageCode == "tr")
                     {
-                        marswatchAdpopupLabel.text = "kazandın M " + Calculations(tempmynumber74.ToString());
+                        marswatchAdpopupLabel.text = "kazandın M " + Calculations(marsfarmReward.ToString());
                     }
                     if (I2.Loc.LocalizationManager.CurrentLanguageCode == "ar")
                     {
-                        marswatchAdpopupLabel.text = "لقد حصلت على M " + Calculations(tempmynumber74.ToString());
+                        marswatchAdpopupLabel.text = "لقد حصلت على M " + Calculations(marsfarmReward.ToString());
                     }
 
                     // This handler clears adBufferTimer, not marsadBufferTimer as the

@@ -12,7 +12,7 @@ public partial class GameManager : MonoBehaviour
      public GameObject marsstorePopUp;
 
     
-  BigInteger mynumber;
+  BigInteger marsScoreLeft;
 
 
     #region Mars
@@ -48,8 +48,8 @@ public partial class GameManager : MonoBehaviour
                 commonCashMissionmars();
                 // The check above makes sure the result is never negative, so the stored score
                 // stays a valid non-negative string.
-                mynumber = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice0"));
-                PlayerPrefs.SetString("marsgamescore", mynumber.ToString());
+                marsScoreLeft = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice0"));
+                PlayerPrefs.SetString("marsgamescore", marsScoreLeft.ToString());
 
                 // Scores of up to six digits use CalculationBelow for the label. Longer ones use
                 // Calculations, which the price labels also use.
@@ -195,8 +195,8 @@ public partial class GameManager : MonoBehaviour
             if (BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice0")))
             {
                 commonCashMissionmars();
-                mynumber = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice0"));
-                PlayerPrefs.SetString("marsgamescore", mynumber.ToString());
+                marsScoreLeft = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice0"));
+                PlayerPrefs.SetString("marsgamescore", marsScoreLeft.ToString());
 
                 if (PlayerPrefs.GetString("marsgamescore").Length <= 6)
                 {
@@ -330,8 +330,8 @@ public partial class GameManager : MonoBehaviour
                 if (BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice0")))
                 {
                     commonCashMissionmars();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice0"));
-                    PlayerPrefs.SetString("marsgamescore", mynumber.ToString());
+                    marsScoreLeft = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice0"));
+                    PlayerPrefs.SetString("marsgamescore", marsScoreLeft.ToString());
 
                     if (PlayerPrefs.GetString("marsgamescore").Length <= 6)
                     {

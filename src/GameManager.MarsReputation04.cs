@@ -35,8 +35,8 @@ public partial class GameManager : MonoBehaviour
                     commonCashMissionmars();
 
                     // The check above guarantees the result is never negative.
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice3"));
-                    PlayerPrefs.SetString("marsgamescore", mynumber.ToString());
+                    marsScoreLeft = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice3"));
+                    PlayerPrefs.SetString("marsgamescore", marsScoreLeft.ToString());
 
                     // Balances of up to six digits, 999999 or less, go through CalculationBelow
                     // and longer ones through Calculations. The same split appears after every
@@ -180,8 +180,8 @@ public partial class GameManager : MonoBehaviour
 
                     commonCashMissionmars();
 
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice3"));
-                    PlayerPrefs.SetString("marsgamescore", mynumber.ToString());
+                    marsScoreLeft = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice3"));
+                    PlayerPrefs.SetString("marsgamescore", marsScoreLeft.ToString());
 
                     if (PlayerPrefs.GetString("marsgamescore").Length <= 6)
                     {
@@ -309,8 +309,8 @@ public partial class GameManager : MonoBehaviour
 
                     commonCashMissionmars();
 
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice3"));
-                    PlayerPrefs.SetString("marsgamescore", mynumber.ToString());
+                    marsScoreLeft = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice3"));
+                    PlayerPrefs.SetString("marsgamescore", marsScoreLeft.ToString());
 
                     if (PlayerPrefs.GetString("marsgamescore").Length <= 6)
                     {

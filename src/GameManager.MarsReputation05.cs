@@ -24,8 +24,8 @@ public partial class GameManager : MonoBehaviour
                     // commonCashMissionmars runs before the score is reduced, while the
                     // pre-purchase score is still stored.
                     commonCashMissionmars();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice4"));
-                    PlayerPrefs.SetString("marsgamescore", mynumber.ToString());
+                    marsScoreLeft = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice4"));
+                    PlayerPrefs.SetString("marsgamescore", marsScoreLeft.ToString());
                     // Up to six digits (at most 999999) the score goes through CalculationBelow,
                     // and longer values through Calculations. The score cannot be negative here
                     // because it was at least the price before subtracting.
@@ -149,8 +149,8 @@ public partial class GameManager : MonoBehaviour
                 if (BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice4")))
                 {
                     commonCashMissionmars();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice4"));
-                    PlayerPrefs.SetString("marsgamescore", mynumber.ToString());
+                    marsScoreLeft = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice4"));
+                    PlayerPrefs.SetString("marsgamescore", marsScoreLeft.ToString());
                     if (PlayerPrefs.GetString("marsgamescore").Length <= 6)
                     {
                         marsgameScoreLabel.text = "M " + CalculationBelow(PlayerPrefs.GetString("marsgamescore"));
@@ -249,8 +249,8 @@ public partial class GameManager : MonoBehaviour
                 if (BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice4")))
                 {
                     commonCashMissionmars();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice4"));
-                    PlayerPrefs.SetString("marsgamescore", mynumber.ToString());
+                    marsScoreLeft = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice4"));
+                    PlayerPrefs.SetString("marsgamescore", marsScoreLeft.ToString());
                     if (PlayerPrefs.GetString("marsgamescore").Length <= 6)
                     {
                         marsgameScoreLabel.text = "M " + CalculationBelow(PlayerPrefs.GetString("marsgamescore"));

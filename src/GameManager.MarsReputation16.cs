@@ -32,8 +32,8 @@ public partial class GameManager : MonoBehaviour
                     commonCashMissionmars();
                     // Cannot go negative, because the check above requires the balance to be at
                     // least the price.
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice15"));
-                    PlayerPrefs.SetString("marsgamescore", mynumber.ToString());
+                    marsScoreLeft = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice15"));
+                    PlayerPrefs.SetString("marsgamescore", marsScoreLeft.ToString());
                     // Six or fewer digits (under 1,000,000) go through CalculationBelow. Longer
                     // values go through Calculations.
                     if (PlayerPrefs.GetString("marsgamescore").Length <= 6)
@@ -157,8 +157,8 @@ public partial class GameManager : MonoBehaviour
                 if (BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice15")))
                 {
                     commonCashMissionmars();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice15"));
-                    PlayerPrefs.SetString("marsgamescore", mynumber.ToString());
+                    marsScoreLeft = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice15"));
+                    PlayerPrefs.SetString("marsgamescore", marsScoreLeft.ToString());
                     if (PlayerPrefs.GetString("marsgamescore").Length <= 6)
                     {
                         marsgameScoreLabel.text = "M " + CalculationBelow(PlayerPrefs.GetString("marsgamescore"));
@@ -269,8 +269,8 @@ public partial class GameManager : MonoBehaviour
                 if (BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice15")))
                 {
                     commonCashMissionmars();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice15"));
-                    PlayerPrefs.SetString("marsgamescore", mynumber.ToString());
+                    marsScoreLeft = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice15"));
+                    PlayerPrefs.SetString("marsgamescore", marsScoreLeft.ToString());
                     if (PlayerPrefs.GetString("marsgamescore").Length <= 6)
                     {
                         marsgameScoreLabel.text = "M " + CalculationBelow(PlayerPrefs.GetString("marsgamescore"));

@@ -30,8 +30,8 @@ public partial class GameManager : MonoBehaviour
                     commonCashMissionmars();
                     // Subtracting only after the >= check keeps the saved score from going
                     // negative.
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice27"));
-                    PlayerPrefs.SetString("marsgamescore", mynumber.ToString());
+                    marsScoreLeft = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice27"));
+                    PlayerPrefs.SetString("marsgamescore", marsScoreLeft.ToString());
                     // Scores of at most six digits go through CalculationBelow, and longer ones
                     // through Calculations; the split is by digit count of the saved string.
                     if (PlayerPrefs.GetString("marsgamescore").Length <= 6)
@@ -156,8 +156,8 @@ public partial class GameManager : MonoBehaviour
                 if (BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice27")))
                 {
                     commonCashMissionmars();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice27"));
-                    PlayerPrefs.SetString("marsgamescore", mynumber.ToString());
+                    marsScoreLeft = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice27"));
+                    PlayerPrefs.SetString("marsgamescore", marsScoreLeft.ToString());
                     if (PlayerPrefs.GetString("marsgamescore").Length <= 6)
                     {
                         marsgameScoreLabel.text = "M " + CalculationBelow(PlayerPrefs.GetString("marsgamescore"));
@@ -262,8 +262,8 @@ public partial class GameManager : MonoBehaviour
                 if (BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) >= BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice27")))
                 {
                     commonCashMissionmars();
-                    mynumber = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice27"));
-                    PlayerPrefs.SetString("marsgamescore", mynumber.ToString());
+                    marsScoreLeft = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) - BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice27"));
+                    PlayerPrefs.SetString("marsgamescore", marsScoreLeft.ToString());
                     if (PlayerPrefs.GetString("marsgamescore").Length <= 6)
                     {
                         marsgameScoreLabel.text = "M " + CalculationBelow(PlayerPrefs.GetString("marsgamescore"));

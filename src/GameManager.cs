@@ -43,11 +43,11 @@ public partial class GameManager : MonoBehaviour
     public new AudioSource audio;
     public AudioClip smokeweeed;
     // Working values.
-    BigInteger tempmynumber12, tempmynumber13, tempmynumber16, tempmynumber17, tempmynumber18, tempmynumber23, tempmynumber24, tempmynumber25;
-    BigInteger tempmynumber46, tempmynumber47, tempmynumber48, tempmynumber49, tempmynumber50, tempmynumber51, tempmynumber52, tempmynumber53;
-    BigInteger tempmynumber65, tempmynumber71, tempmynumber72, tempmynumber73, tempmynumber74;
-    BigInteger tempindicate, tempindicatemars, marstempindicatevalue, marstempindicatevalue1;
-    BigInteger superCrazyBoost, extraBoost, crazyBoost, doubleBalance, collectFarmmynumber3, collectFarmmynumbermars3;
+    BigInteger tempmynumber12, tempmynumber13, tempmynumber16, tempmynumber17, tempmynumber18, farmBonusHundredths, marsfarmNewGamescore, marsfarmBonusHundredths;
+    BigInteger fbiCard1Hundredths, fbiCard1Amount, fbiCard2Hundredths, fbiCard2Amount, fbiCard4Hundredths, fbiCard4Amount, fbiCard5Hundredths, fbiCard5Amount;
+    BigInteger tempmynumber65, farmNewGamescore, farmNewFBIscore, farmReward, marsfarmReward;
+    BigInteger tempindicate, tempindicatemars, marstempindicatevalue, marsindicatorScale;
+    BigInteger superCrazyBoost, extraBoost, crazyBoost, doubleBalance, farmBonus, marsfarmBonus;
     bool magicballvideobool, Customizevideobool, Customizevideomarsbool, magicBallVideoFarmbool, magicBallVideoFarmmarsbool;
     bool magicBallVideofbiearthReducedbool, magicBallVideofbiearthDoublebool, magicBallVideofbimarsReducedbool, magicBallVideofbimarsDoublebool;
     bool fbiearthReducedbool, fbiearthDoublebool, fbimarsReducedbool, fbimarsDoublebool, magicbufferbool, facebookNoBannerBool;
@@ -91,8 +91,8 @@ public partial class GameManager : MonoBehaviour
             // dropped: a score of 1234 gives 1234*70 = 86380, then 86380/100 = 863.
             // BigInteger.Parse throws if "marsgamescore" is missing or not a plain integer, so the
             // score must be saved before this runs.
-            tempmynumber46 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("70"));
-            tempmynumber47 = BigInteger.Divide(tempmynumber46, BigInteger.Parse("100"));
+            fbiCard1Hundredths = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("70"));
+            fbiCard1Amount = BigInteger.Divide(fbiCard1Hundredths, BigInteger.Parse("100"));
 
             // Only the wildcard count is shown here; nothing is charged until the green button is
             // pressed.
@@ -110,67 +110,67 @@ public partial class GameManager : MonoBehaviour
             {
                 // Calculations always gets the raw digit string of the amount; its output follows
                 // the "M " prefix.
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard1Amount.ToString());
                 marsgreenLabel.text = "Pay 5 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "es")
             {
-                marsredLabel.text = "Penalización salaria M " + Calculations(tempmynumber47.ToString());
+                marsredLabel.text = "Penalización salaria M " + Calculations(fbiCard1Amount.ToString());
                 marsgreenLabel.text = "Pagar 5 Comodines";
             }
             if (LocalizationManager.CurrentLanguageCode == "de")
             {
-                marsredLabel.text = "Strafe zahlen M " + Calculations(tempmynumber47.ToString());
+                marsredLabel.text = "Strafe zahlen M " + Calculations(fbiCard1Amount.ToString());
                 marsgreenLabel.text = "Bezahle 5 Sonderberechtigungen";
             }
             if (LocalizationManager.CurrentLanguageCode == "fr")
             {
-                marsredLabel.text = "Pénalité salariale M " + Calculations(tempmynumber47.ToString());
+                marsredLabel.text = "Pénalité salariale M " + Calculations(fbiCard1Amount.ToString());
                 marsgreenLabel.text = "Payez 5 Cartes sauvages";
             }
             if (LocalizationManager.CurrentLanguageCode == "zh")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard1Amount.ToString());
                 marsgreenLabel.text = "Pay 5 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "ru")
             {
-                marsredLabel.text = "Заплатить штра M " + Calculations(tempmynumber47.ToString());
+                marsredLabel.text = "Заплатить штра M " + Calculations(fbiCard1Amount.ToString());
                 marsgreenLabel.text = "Заплати 5 подстановочных знака";
             }
             if (LocalizationManager.CurrentLanguageCode == "pl")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard1Amount.ToString());
                 marsgreenLabel.text = "Pay 5 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "pt")
             {
-                marsredLabel.text = "Pagar Penalidade M " + Calculations(tempmynumber47.ToString());
+                marsredLabel.text = "Pagar Penalidade M " + Calculations(fbiCard1Amount.ToString());
                 marsgreenLabel.text = "Pague 5 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "nl")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard1Amount.ToString());
                 marsgreenLabel.text = "Pay 5 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "it")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard1Amount.ToString());
                 marsgreenLabel.text = "Pay 5 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "ko")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard1Amount.ToString());
                 marsgreenLabel.text = "Pay 5 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "tr")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard1Amount.ToString());
                 marsgreenLabel.text = "Pay 5 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "ar")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber47.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard1Amount.ToString());
                 marsgreenLabel.text = "Pay 5 Wildcard";
             }
         }
@@ -186,11 +186,11 @@ public partial class GameManager : MonoBehaviour
             marsfbiGreenBtn.SetActive(true);
 
             //set text and preferences
-            tempmynumber48 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("25"));
+            fbiCard2Hundredths = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("25"));
             // 25% of the score with integer division: 1234*25 = 30850, /100 = 308. The same 25% is
             // paid in marsfbicardGreenBtnclick when fbimarsDoublebool is false, so these two
             // percentages must stay in step.
-            tempmynumber49 = BigInteger.Divide(tempmynumber48, BigInteger.Parse("100"));
+            fbiCard2Amount = BigInteger.Divide(fbiCard2Hundredths, BigInteger.Parse("100"));
 
 
             marsFBIScene2Label.gameObject.GetComponent<Localize>().Term = "Extras/miracle";
@@ -200,83 +200,83 @@ public partial class GameManager : MonoBehaviour
             RewardfbiReducedmars.SetActive(false);
             if (LocalizationManager.CurrentLanguageCode == "en")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber49.ToString());
-                marsgreenLabel.text = "Claim 25% Bonus" + "\n"+" M " + Calculations(tempmynumber49.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard2Amount.ToString());
+                marsgreenLabel.text = "Claim 25% Bonus" + "\n"+" M " + Calculations(fbiCard2Amount.ToString());
                 // The claim label has the same text as the green button so the confirmation panel
                 // shows the same amount.
-                marsfbiclaimRewardlabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(tempmynumber49.ToString());
+                marsfbiclaimRewardlabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
             }
             if (LocalizationManager.CurrentLanguageCode == "es")
             {
-                marsredLabel.text = "Penalización salaria M " + Calculations(tempmynumber49.ToString());
-                marsgreenLabel.text = "RECLAMAR UNA"+ "\n" + "BONIFICACIÓN DEL 25%" + "\n" + " M " + Calculations(tempmynumber49.ToString());
-                marsfbiclaimRewardlabel.text = "RECLAMAR UNA"+ "\n" + "BONIFICACIÓN DEL 25%" + "\n" + " M " + Calculations(tempmynumber49.ToString());
+                marsredLabel.text = "Penalización salaria M " + Calculations(fbiCard2Amount.ToString());
+                marsgreenLabel.text = "RECLAMAR UNA"+ "\n" + "BONIFICACIÓN DEL 25%" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
+                marsfbiclaimRewardlabel.text = "RECLAMAR UNA"+ "\n" + "BONIFICACIÓN DEL 25%" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
             }
             if (LocalizationManager.CurrentLanguageCode == "de")
             {
-                marsredLabel.text = "Strafe zahlen M " + Calculations(tempmynumber49.ToString());
-                marsgreenLabel.text = "BEANSPRUCHE 25% BONUS" + "\n" + " M " + Calculations(tempmynumber49.ToString());
-                marsfbiclaimRewardlabel.text = "BEANSPRUCHE 25% BONUS" + "\n" + " M " + Calculations(tempmynumber49.ToString());
+                marsredLabel.text = "Strafe zahlen M " + Calculations(fbiCard2Amount.ToString());
+                marsgreenLabel.text = "BEANSPRUCHE 25% BONUS" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
+                marsfbiclaimRewardlabel.text = "BEANSPRUCHE 25% BONUS" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
             }
             if (LocalizationManager.CurrentLanguageCode == "fr")
             {
-                marsredLabel.text = "Pénalité salariale M " + Calculations(tempmynumber49.ToString());
-                marsgreenLabel.text = "RÉCLAMEZ 25% DE BONUS" + "\n" + " M " + Calculations(tempmynumber49.ToString());
-                marsfbiclaimRewardlabel.text = "RÉCLAMEZ 25% DE BONUS" + "\n" + " M " + Calculations(tempmynumber49.ToString());
+                marsredLabel.text = "Pénalité salariale M " + Calculations(fbiCard2Amount.ToString());
+                marsgreenLabel.text = "RÉCLAMEZ 25% DE BONUS" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
+                marsfbiclaimRewardlabel.text = "RÉCLAMEZ 25% DE BONUS" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
             }
             if (LocalizationManager.CurrentLanguageCode == "zh")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber49.ToString());
-                marsgreenLabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(tempmynumber49.ToString());
-                marsfbiclaimRewardlabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(tempmynumber49.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard2Amount.ToString());
+                marsgreenLabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
+                marsfbiclaimRewardlabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
             }
             if (LocalizationManager.CurrentLanguageCode == "ru")
             {
-                marsredLabel.text = "Заплатить штра M " + Calculations(tempmynumber49.ToString());
-                marsgreenLabel.text = "ПРЕТЕНЗИЯ 25% БОНУС" + "\n" + " M " + Calculations(tempmynumber49.ToString());
-                marsfbiclaimRewardlabel.text = "ПРЕТЕНЗИЯ 25% БОНУС" + "\n" + " M " + Calculations(tempmynumber49.ToString());
+                marsredLabel.text = "Заплатить штра M " + Calculations(fbiCard2Amount.ToString());
+                marsgreenLabel.text = "ПРЕТЕНЗИЯ 25% БОНУС" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
+                marsfbiclaimRewardlabel.text = "ПРЕТЕНЗИЯ 25% БОНУС" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
             }
             if (LocalizationManager.CurrentLanguageCode == "pl")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber49.ToString());
-                marsgreenLabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(tempmynumber49.ToString());
-                marsfbiclaimRewardlabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(tempmynumber49.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard2Amount.ToString());
+                marsgreenLabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
+                marsfbiclaimRewardlabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
             }
             if (LocalizationManager.CurrentLanguageCode == "pt")
             {
-                marsredLabel.text = "Pagar Penalidade M " + Calculations(tempmynumber49.ToString());
-                marsgreenLabel.text = "REIVINDICAR 25% DE BÓNUS" + "\n" + " M " + Calculations(tempmynumber49.ToString());
-                marsfbiclaimRewardlabel.text = "REIVINDICAR 25% DE BÓNUS" + "\n" + " M " + Calculations(tempmynumber49.ToString());
+                marsredLabel.text = "Pagar Penalidade M " + Calculations(fbiCard2Amount.ToString());
+                marsgreenLabel.text = "REIVINDICAR 25% DE BÓNUS" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
+                marsfbiclaimRewardlabel.text = "REIVINDICAR 25% DE BÓNUS" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
             }
             if (LocalizationManager.CurrentLanguageCode == "nl")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber49.ToString());
-                marsgreenLabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(tempmynumber49.ToString());
-                marsfbiclaimRewardlabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(tempmynumber49.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard2Amount.ToString());
+                marsgreenLabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
+                marsfbiclaimRewardlabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
             }
             if (LocalizationManager.CurrentLanguageCode == "it")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber49.ToString());
-                marsgreenLabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(tempmynumber49.ToString());
-                marsfbiclaimRewardlabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(tempmynumber49.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard2Amount.ToString());
+                marsgreenLabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
+                marsfbiclaimRewardlabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
             }
             if (LocalizationManager.CurrentLanguageCode == "ko")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber49.ToString());
-                marsgreenLabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(tempmynumber49.ToString());
-                marsfbiclaimRewardlabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(tempmynumber49.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard2Amount.ToString());
+                marsgreenLabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
+                marsfbiclaimRewardlabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
             }
             if (LocalizationManager.CurrentLanguageCode == "tr")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber49.ToString());
-                marsgreenLabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(tempmynumber49.ToString());
-                marsfbiclaimRewardlabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(tempmynumber49.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard2Amount.ToString());
+                marsgreenLabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
+                marsfbiclaimRewardlabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
             }
             if (LocalizationManager.CurrentLanguageCode == "ar")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber49.ToString());
-                marsgreenLabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(tempmynumber49.ToString());
-                marsfbiclaimRewardlabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(tempmynumber49.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard2Amount.ToString());
+                marsgreenLabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
+                marsfbiclaimRewardlabel.text = "Claim 25% Bonus" + "\n" + " M " + Calculations(fbiCard2Amount.ToString());
             }
         }
 
@@ -377,9 +377,9 @@ public partial class GameManager : MonoBehaviour
             marsfbiGreenBtn.SetActive(true);
 
             //set text and preferences
-            tempmynumber50 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("20"));
+            fbiCard4Hundredths = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("20"));
             // 20% with remainder dropped: 1234*20 = 24680, /100 = 246.
-            tempmynumber51 = BigInteger.Divide(tempmynumber50, BigInteger.Parse("100"));
+            fbiCard4Amount = BigInteger.Divide(fbiCard4Hundredths, BigInteger.Parse("100"));
             marswildcardLabel.text = "X " + PlayerPrefs.GetInt("wildcards");
             PlayerPrefs.SetInt("marstrackfbi4", 1);
             RewardfbiReducedmars.SetActive(true);
@@ -390,67 +390,67 @@ public partial class GameManager : MonoBehaviour
 
             if (LocalizationManager.CurrentLanguageCode == "en")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard4Amount.ToString());
                 marsgreenLabel.text = "Pay 2 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "es")
             {
-                marsredLabel.text = "Penalización salaria M " + Calculations(tempmynumber51.ToString());
+                marsredLabel.text = "Penalización salaria M " + Calculations(fbiCard4Amount.ToString());
                 marsgreenLabel.text = "Pagar 2 Comodines";
             }
             if (LocalizationManager.CurrentLanguageCode == "de")
             {
-                marsredLabel.text = "Strafe zahlen M " + Calculations(tempmynumber51.ToString());
+                marsredLabel.text = "Strafe zahlen M " + Calculations(fbiCard4Amount.ToString());
                 marsgreenLabel.text = "Bezahle 2 Sonderberechtigungen";
             }
             if (LocalizationManager.CurrentLanguageCode == "fr")
             {
-                marsredLabel.text = "Pénalité salariale M " + Calculations(tempmynumber51.ToString());
+                marsredLabel.text = "Pénalité salariale M " + Calculations(fbiCard4Amount.ToString());
                 marsgreenLabel.text = "Payez 2 Cartes sauvagess";
             }
             if (LocalizationManager.CurrentLanguageCode == "zh")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard4Amount.ToString());
                 marsgreenLabel.text = "Pay 2 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "ru")
             {
-                marsredLabel.text = "Заплатить штра M " + Calculations(tempmynumber51.ToString());
+                marsredLabel.text = "Заплатить штра M " + Calculations(fbiCard4Amount.ToString());
                 marsgreenLabel.text = "Заплати 2 подстановочных знака";
             }
             if (LocalizationManager.CurrentLanguageCode == "pl")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard4Amount.ToString());
                 marsgreenLabel.text = "Pay 2 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "pt")
             {
-                marsredLabel.text = "Pagar Penalidade M " + Calculations(tempmynumber51.ToString());
+                marsredLabel.text = "Pagar Penalidade M " + Calculations(fbiCard4Amount.ToString());
                 marsgreenLabel.text = "Pague 2 Wild Cards";
             }
             if (LocalizationManager.CurrentLanguageCode == "nl")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard4Amount.ToString());
                 marsgreenLabel.text = "Pay 2 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "it")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard4Amount.ToString());
                 marsgreenLabel.text = "Pay 2 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "ko")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard4Amount.ToString());
                 marsgreenLabel.text = "Pay 2 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "tr")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard4Amount.ToString());
                 marsgreenLabel.text = "Pay 2 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "ar")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber51.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard4Amount.ToString());
                 marsgreenLabel.text = "Pay 2 Wildcard";
             }
         }
@@ -466,9 +466,9 @@ public partial class GameManager : MonoBehaviour
             marsfbiGreenBtn.SetActive(true);
 
             //set text and preferences
-            tempmynumber52 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("40"));
+            fbiCard5Hundredths = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("40"));
             // 40% with remainder dropped: 1234*40 = 49360, /100 = 493.
-            tempmynumber53 = BigInteger.Divide(tempmynumber52, BigInteger.Parse("100"));
+            fbiCard5Amount = BigInteger.Divide(fbiCard5Hundredths, BigInteger.Parse("100"));
             marswildcardLabel.text = "X " + PlayerPrefs.GetInt("wildcards");
             PlayerPrefs.SetInt("marstrackfbi5", 1);
             RewardfbiReducedmars.SetActive(true);
@@ -478,67 +478,67 @@ public partial class GameManager : MonoBehaviour
 
             if (LocalizationManager.CurrentLanguageCode == "en")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard5Amount.ToString());
                 marsgreenLabel.text = "Pay 3 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "es")
             {
-                marsredLabel.text = "Penalización salaria M " + Calculations(tempmynumber53.ToString());
+                marsredLabel.text = "Penalización salaria M " + Calculations(fbiCard5Amount.ToString());
                 marsgreenLabel.text = "Pagar 3 Comodines";
             }
             if (LocalizationManager.CurrentLanguageCode == "de")
             {
-                marsredLabel.text = "Strafe zahlen M " + Calculations(tempmynumber53.ToString());
+                marsredLabel.text = "Strafe zahlen M " + Calculations(fbiCard5Amount.ToString());
                 marsgreenLabel.text = "Bezahle 3 Sonderberechtigungen";
             }
             if (LocalizationManager.CurrentLanguageCode == "fr")
             {
-                marsredLabel.text = "Pénalité salariale M " + Calculations(tempmynumber53.ToString());
+                marsredLabel.text = "Pénalité salariale M " + Calculations(fbiCard5Amount.ToString());
                 marsgreenLabel.text = "Payez 3 Cartes sauvagess";
             }
             if (LocalizationManager.CurrentLanguageCode == "zh")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard5Amount.ToString());
                 marsgreenLabel.text = "Pay 3 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "ru")
             {
-                marsredLabel.text = "Заплатить штра M " + Calculations(tempmynumber53.ToString());
+                marsredLabel.text = "Заплатить штра M " + Calculations(fbiCard5Amount.ToString());
                 marsgreenLabel.text = "Заплати 3 подстановочных знака";
             }
             if (LocalizationManager.CurrentLanguageCode == "pl")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard5Amount.ToString());
                 marsgreenLabel.text = "Pay 3 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "pt")
             {
-                marsredLabel.text = "Pagar Penalidade M " + Calculations(tempmynumber53.ToString());
+                marsredLabel.text = "Pagar Penalidade M " + Calculations(fbiCard5Amount.ToString());
                 marsgreenLabel.text = "Pague 3 Wild Cards";
             }
             if (LocalizationManager.CurrentLanguageCode == "nl")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard5Amount.ToString());
                 marsgreenLabel.text = "Pay 3 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "it")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard5Amount.ToString());
                 marsgreenLabel.text = "Pay 3 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "ko")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard5Amount.ToString());
                 marsgreenLabel.text = "Pay 3 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "tr")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard5Amount.ToString());
                 marsgreenLabel.text = "Pay 3 Wildcard";
             }
             if (LocalizationManager.CurrentLanguageCode == "ar")
             {
-                marsredLabel.text = "Pay Penalty M " + Calculations(tempmynumber53.ToString());
+                marsredLabel.text = "Pay Penalty M " + Calculations(fbiCard5Amount.ToString());
                 marsgreenLabel.text = "Pay 3 Wildcard";
             }
         }
