@@ -51,7 +51,7 @@ public partial class GameManager : MonoBehaviour
                         superCrazyBoost = BigInteger.Parse("1000000000000000000000000000000000") + BigInteger.Parse(PlayerPrefs.GetString("gamescore"));
                         PlayerPrefs.SetString("gamescore", superCrazyBoost.ToString());
                     }
-                    if (PlayerPrefs.GetString("gamescore" + "").Length <= 6)
+                    if (PlayerPrefs.GetString("gamescore").Length <= 6)
                     {
                         gameScoreLabel.text = "$ " + CalculationBelow(PlayerPrefs.GetString("gamescore"));
                     }

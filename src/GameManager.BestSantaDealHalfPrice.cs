@@ -66,9 +66,9 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetInt("noFbiOnpurchase", 1);
                     specialDealPopUpIAP.SetActive(true);
 
-                    for (int tweenSpecialDealIAP = 0; tweenSpecialDealIAP < specialDealPopUpLabel.Length; tweenSpecialDealIAP++)
+                    for (int i = 0; i < specialDealPopUpLabel.Length; i++)
                     {
-                        specialDealPopUpLabel[tweenSpecialDealIAP].SetActive(false);
+                        specialDealPopUpLabel[i].SetActive(false);
                     }
 
                     // POP UP TWEEN IAP

@@ -438,7 +438,7 @@ public partial class GameManager : MonoBehaviour
                     // That would happen after this item's level-3 state has already been saved,
                     // leaving item 4 partly set up.
                     BigInteger unlockedPrice = BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice4"));
-                    PlayerPrefs.SetString("marsreputationPrice4", (unlockedPrice).ToString());
+                    PlayerPrefs.SetString("marsreputationPrice4", unlockedPrice.ToString());
                     marsreputationPrice[4].text = Calculations(PlayerPrefs.GetString("marsreputationPrice4"));
                     // Item 4's starting benefit text. Like item 3, it gets the bonus percent
                     // applied below.

@@ -50,8 +50,8 @@ public partial class GameManager : MonoBehaviour
                     }
                     // The price doubles after level 1. For example, 1000 becomes 2000, which is
                     // then the level 2 price.
-                    BigInteger myreputationPrice = BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice4")) * 2;
-                    PlayerPrefs.SetString("marsreputationPrice4", myreputationPrice.ToString());
+                    BigInteger doubledPrice = BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice4")) * 2;
+                    PlayerPrefs.SetString("marsreputationPrice4", doubledPrice.ToString());
                     marsreputationPrice[4].text = Calculations(PlayerPrefs.GetString("marsreputationPrice4"));
                     PlayerPrefs.SetString("marsreputationBenifit4", "24K");
                     // marsbongBarValue0 values 1 to 4 append a bonus of 5, 10, 15 or 20 percent to
@@ -168,8 +168,8 @@ public partial class GameManager : MonoBehaviour
                     }
                     // The price is raised by 2.5x with integer division, so remainders are
                     // truncated. For example, 2000 becomes 5000, and 1001 becomes 2502.
-                    BigInteger myreputationPrice = (BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice4")) * BigInteger.Parse("25")) / BigInteger.Parse("10");
-                    PlayerPrefs.SetString("marsreputationPrice4", myreputationPrice.ToString());
+                    BigInteger nextPrice = (BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice4")) * BigInteger.Parse("25")) / BigInteger.Parse("10");
+                    PlayerPrefs.SetString("marsreputationPrice4", nextPrice.ToString());
                     marsreputationPrice[4].text = Calculations(PlayerPrefs.GetString("marsreputationPrice4"));
                     PlayerPrefs.SetString("marsreputationBenifit4", "60K");
                     if (PlayerPrefs.GetInt("marsbongBarValue0") == 4)
@@ -352,8 +352,8 @@ public partial class GameManager : MonoBehaviour
                     // to hold a numeric string, or Parse throws and the rest of the unlock steps
                     // are skipped. Note that marsreputationlock5 and the other earlier writes are
                     // already saved by then.
-                    BigInteger myreputationPrice = BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice5"));
-                    PlayerPrefs.SetString("marsreputationPrice5", myreputationPrice.ToString());
+                    BigInteger unlockedPrice = BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice5"));
+                    PlayerPrefs.SetString("marsreputationPrice5", unlockedPrice.ToString());
                     marsreputationPrice[5].text = Calculations(PlayerPrefs.GetString("marsreputationPrice5"));
                     PlayerPrefs.SetString("marsreputationBenifit5", "120K");
                     if (PlayerPrefs.GetInt("marsbongBarValue0") == 4)

@@ -179,11 +179,11 @@ public partial class GameManager : MonoBehaviour
                     // The level 3 price is 2.5 times the level 2 price, using integer math:
                     // multiply by 25, then divide by 10. For example, 1200 × 25 / 10 = 3000.
                     // Dividing first would lose precision, and any remainder is cut off.
-                    System.Numerics.BigInteger multipliedPrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice15")), BigInteger.Parse("25"));
+                    BigInteger multipliedPrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice15")), BigInteger.Parse("25"));
 
-                    BigInteger mydivision = BigInteger.Divide(multipliedPrice, BigInteger.Parse("10"));
+                    BigInteger nextPrice = BigInteger.Divide(multipliedPrice, BigInteger.Parse("10"));
 
-                    PlayerPrefs.SetString("marsreputationPrice15", mydivision.ToString());
+                    PlayerPrefs.SetString("marsreputationPrice15", nextPrice.ToString());
 
                     marsreputationPrice[15].text = Calculations(PlayerPrefs.GetString("marsreputationPrice15"));
 
@@ -376,8 +376,8 @@ public partial class GameManager : MonoBehaviour
                     marsreputationLevel[16].text = PlayerPrefs.GetString("marsreputationLevel16");
                     // Parses the stored price for the next tier and writes it back. This throws if
                     // the key has not already been set to a numeric string.
-                    System.Numerics.BigInteger nextPrice = BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice16"));
-                    PlayerPrefs.SetString("marsreputationPrice16", nextPrice.ToString());
+                    BigInteger unlockedPrice = BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice16"));
+                    PlayerPrefs.SetString("marsreputationPrice16", unlockedPrice.ToString());
                     marsreputationPrice[16].text = Calculations(PlayerPrefs.GetString("marsreputationPrice16"));
                     // The next tier's starting benefit. Since it is never "Completed", the checks
                     // below show it with the bonus suffix.

@@ -54,8 +54,8 @@ public partial class GameManager : MonoBehaviour
                         PlayerPrefs.SetInt("R28.mars.lvl_1", 1);
                     }
                     // After level 1 the price doubles, for example 1000 becomes 2000.
-                    BigInteger marspricereplvl28 = BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice27")) * 2;
-                    PlayerPrefs.SetString("marsreputationPrice27", marspricereplvl28.ToString());
+                    BigInteger doubledPrice = BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice27")) * 2;
+                    PlayerPrefs.SetString("marsreputationPrice27", doubledPrice.ToString());
                     marsreputationPrice[27].text = Calculations(PlayerPrefs.GetString("marsreputationPrice27"));
                     // Benefit strings are display text with a suffix, not numbers; only the word
                     // "Completed" in them is checked by the code.
@@ -66,7 +66,7 @@ public partial class GameManager : MonoBehaviour
                     // above without that word.
                     if (PlayerPrefs.GetInt("marsbongBarValue0") == 4)
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed"))
                         {
                             marsreputationBenifit[27].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[27].gameObject.SetActive(false);
@@ -78,7 +78,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("marsbongBarValue0") == 3)
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed"))
                         {
                             marsreputationBenifit[27].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[27].gameObject.SetActive(false);
@@ -90,7 +90,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("marsbongBarValue0") == 2)
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed"))
                         {
                             marsreputationBenifit[27].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[27].gameObject.SetActive(false);
@@ -102,7 +102,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("marsbongBarValue0") == 1)
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed"))
                         {
                             marsreputationBenifit[27].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[27].gameObject.SetActive(false);
@@ -114,7 +114,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed"))
                         {
                             marsreputationBenifit[27].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[27].gameObject.SetActive(false);
@@ -176,15 +176,15 @@ public partial class GameManager : MonoBehaviour
                     // Level 2 raises the price by 2.5 times, using integer math: multiply by 25,
                     // then divide by 10, with BigInteger division truncating. For example 2000
                     // becomes 50000 / 10 = 5000, and 3 becomes 75 / 10 = 7.
-                    BigInteger marspricereplvl28 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice27")), BigInteger.Parse("25"));
-                    BigInteger marspricereplvl28fin = BigInteger.Divide(marspricereplvl28, BigInteger.Parse("10"));
-                    PlayerPrefs.SetString("marsreputationPrice27", marspricereplvl28fin.ToString());
+                    BigInteger multipliedPrice = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice27")), BigInteger.Parse("25"));
+                    BigInteger nextPrice = BigInteger.Divide(multipliedPrice, BigInteger.Parse("10"));
+                    PlayerPrefs.SetString("marsreputationPrice27", nextPrice.ToString());
                     marsreputationPrice[27].text = Calculations(PlayerPrefs.GetString("marsreputationPrice27"));
                     // Level 2 benefit text; same bonus-suffix display as level 1.
                     PlayerPrefs.SetString("marsreputationBenifit27", "6AE");
                     if (PlayerPrefs.GetInt("marsbongBarValue0") == 4)
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed"))
                         {
                             marsreputationBenifit[27].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[27].gameObject.SetActive(false);
@@ -196,7 +196,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("marsbongBarValue0") == 3)
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed"))
                         {
                             marsreputationBenifit[27].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[27].gameObject.SetActive(false);
@@ -208,7 +208,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("marsbongBarValue0") == 2)
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed"))
                         {
                             marsreputationBenifit[27].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[27].gameObject.SetActive(false);
@@ -220,7 +220,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("marsbongBarValue0") == 1)
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed"))
                         {
                             marsreputationBenifit[27].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[27].gameObject.SetActive(false);
@@ -232,7 +232,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed"))
                         {
                             marsreputationBenifit[27].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[27].gameObject.SetActive(false);
@@ -288,7 +288,7 @@ public partial class GameManager : MonoBehaviour
                     PlayerPrefs.SetString("marsreputationBenifit27", "Completed");
                     if (PlayerPrefs.GetInt("marsbongBarValue0") == 4)
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed"))
                         {
                             marsreputationBenifit[27].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[27].gameObject.SetActive(false);
@@ -300,7 +300,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("marsbongBarValue0") == 3)
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed"))
                         {
                             marsreputationBenifit[27].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[27].gameObject.SetActive(false);
@@ -312,7 +312,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("marsbongBarValue0") == 2)
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed"))
                         {
                             marsreputationBenifit[27].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[27].gameObject.SetActive(false);
@@ -324,7 +324,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("marsbongBarValue0") == 1)
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed"))
                         {
                             marsreputationBenifit[27].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[27].gameObject.SetActive(false);
@@ -336,7 +336,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit27").Contains("Completed"))
                         {
                             marsreputationBenifit[27].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[27].gameObject.SetActive(false);
@@ -367,16 +367,16 @@ public partial class GameManager : MonoBehaviour
                     // The next upgrade's price is read from its own saved key and written back
                     // unchanged, so that key must already hold a numeric string before this runs,
                     // or Parse throws after the purchase is already saved.
-                    BigInteger marspricereplvl28 = BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice28"));
+                    BigInteger unlockedPrice = BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice28"));
 
-                    PlayerPrefs.SetString("marsreputationPrice28", marspricereplvl28.ToString());
+                    PlayerPrefs.SetString("marsreputationPrice28", unlockedPrice.ToString());
                     marsreputationPrice[28].text = Calculations(PlayerPrefs.GetString("marsreputationPrice28"));
                     // Starting benefit text for upgrade 29, shown with the same bonus-suffix rule
                     // as above.
                     PlayerPrefs.SetString("marsreputationBenifit28", "12AE");
                     if (PlayerPrefs.GetInt("marsbongBarValue0") == 4)
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit28").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit28").Contains("Completed"))
                         {
                             marsreputationBenifit[28].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[28].gameObject.SetActive(false);
@@ -388,7 +388,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("marsbongBarValue0") == 3)
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit28").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit28").Contains("Completed"))
                         {
                             marsreputationBenifit[28].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[28].gameObject.SetActive(false);
@@ -400,7 +400,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("marsbongBarValue0") == 2)
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit28").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit28").Contains("Completed"))
                         {
                             marsreputationBenifit[28].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[28].gameObject.SetActive(false);
@@ -412,7 +412,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else if (PlayerPrefs.GetInt("marsbongBarValue0") == 1)
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit28").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit28").Contains("Completed"))
                         {
                             marsreputationBenifit[28].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[28].gameObject.SetActive(false);
@@ -424,7 +424,7 @@ public partial class GameManager : MonoBehaviour
                     }
                     else
                     {
-                        if ((PlayerPrefs.GetString("marsreputationBenifit28").Contains("Completed")))
+                        if (PlayerPrefs.GetString("marsreputationBenifit28").Contains("Completed"))
                         {
                             marsreputationBenifit[28].GetComponent<Localize>().Term = "Extras/completed";
                             marsreputationBenifitPerClick[28].gameObject.SetActive(false);

@@ -559,8 +559,7 @@ public partial class GameManager : MonoBehaviour
             {
                 // Reads the count again instead of using a cached value, so the stored value is
                 // the only source of truth.
-                int mynum7 = PlayerPrefs.GetInt("wildcards") - 5;
-                PlayerPrefs.SetInt("wildcards", mynum7);
+                PlayerPrefs.SetInt("wildcards", PlayerPrefs.GetInt("wildcards") - 5);
                 marswildcardLabel.text = "X " + PlayerPrefs.GetInt("wildcards");
                 marsfbiGreen.SetActive(true);
 
@@ -585,12 +584,12 @@ public partial class GameManager : MonoBehaviour
             if (marsfbiCardvalue == 2)
             {
                 // 50% with remainder dropped: a score of 1234 gives 617, so the new score is 1851.
-                BigInteger tempmynumber56 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("50"));
-                BigInteger tempmynumber57 = BigInteger.Divide(tempmynumber56, BigInteger.Parse("100"));
-                BigInteger tempmynumber58 = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) + tempmynumber57;
+                BigInteger bonusHundredths = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("50"));
+                BigInteger bonus = BigInteger.Divide(bonusHundredths, BigInteger.Parse("100"));
+                BigInteger newMarsScore = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) + bonus;
                 // Stored back as a decimal string, because the score can be larger than any int
                 // that PlayerPrefs can hold.
-                PlayerPrefs.SetString("marsgamescore", tempmynumber58.ToString());
+                PlayerPrefs.SetString("marsgamescore", newMarsScore.ToString());
 
                 // Scores of up to six digits use CalculationBelow and longer ones use
                 // Calculations, so the formatter switches at one million.
@@ -618,10 +617,10 @@ public partial class GameManager : MonoBehaviour
             {
                 // 25% bonus: 1234 gives 308, so the new score is 1542, which matches the amount
                 // shown on the card 2 labels.
-                BigInteger tempmynumber54 = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("25"));
-                BigInteger tempmynumber55 = BigInteger.Divide(tempmynumber54, BigInteger.Parse("100"));
-                BigInteger tempmynumber56 = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) + tempmynumber55;
-                PlayerPrefs.SetString("marsgamescore", tempmynumber56.ToString());
+                BigInteger bonusHundredths = BigInteger.Multiply(BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")), BigInteger.Parse("25"));
+                BigInteger bonus = BigInteger.Divide(bonusHundredths, BigInteger.Parse("100"));
+                BigInteger newMarsScore = BigInteger.Parse(PlayerPrefs.GetString("marsgamescore")) + bonus;
+                PlayerPrefs.SetString("marsgamescore", newMarsScore.ToString());
 
                 if (PlayerPrefs.GetString("marsgamescore").Length <= 6)
                 {
@@ -656,8 +655,7 @@ public partial class GameManager : MonoBehaviour
             // Same pattern as card 1, with a cost of 2 wildcards.
             if (PlayerPrefs.GetInt("wildcards") >= 2)
             {
-                int mynum8 = PlayerPrefs.GetInt("wildcards") - 2;
-                PlayerPrefs.SetInt("wildcards", mynum8);
+                PlayerPrefs.SetInt("wildcards", PlayerPrefs.GetInt("wildcards") - 2);
                 marswildcardLabel.text = "X " + PlayerPrefs.GetInt("wildcards");
                 marsfbiGreen.SetActive(true);
 
@@ -678,8 +676,7 @@ public partial class GameManager : MonoBehaviour
             // Same pattern as card 1, with a cost of 3 wildcards.
             if (PlayerPrefs.GetInt("wildcards") >= 3)
             {
-                int mynum9 = PlayerPrefs.GetInt("wildcards") - 3;
-                PlayerPrefs.SetInt("wildcards", mynum9);
+                PlayerPrefs.SetInt("wildcards", PlayerPrefs.GetInt("wildcards") - 3);
                 marswildcardLabel.text = "X " + PlayerPrefs.GetInt("wildcards");
                 marsfbiGreen.SetActive(true);
 
