@@ -455,10 +455,9 @@ public partial class GameManager : MonoBehaviour
 
 
 
-                    // Multiplying by 1 leaves the price unchanged. It only rewrites the existing
-                    // value into canonical form, and it needs "marsreputationPrice1" to already
-                    // hold a number, or Parse throws.
-                    PlayerPrefs.SetString("marsreputationPrice1", (BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice1")) * 1).ToString());
+                    // The price stays the same. It is only rewritten in canonical form, and it
+                    // needs "marsreputationPrice1" to already hold a number, or Parse throws.
+                    PlayerPrefs.SetString("marsreputationPrice1", BigInteger.Parse(PlayerPrefs.GetString("marsreputationPrice1")).ToString());
                    
                     marsreputationPrice[1].text = Calculations(PlayerPrefs.GetString("marsreputationPrice1"));
 

@@ -1,6 +1,5 @@
 // The store purchases and restore.
 using System;
-using System.IO;
 using System.Linq;
 using Prime31;
 using UnityEngine;
