@@ -620,6 +620,7 @@ public partial class GameManager : MonoBehaviour
 							gameScoreLabel.text = "$ " +Calculations(PlayerPrefs.GetString ("gamescore"));
 						}
 						PlayerPrefs.SetInt ("noFbiOnpurchase", 1);
+						PlayerPrefs.SetInt ("noFbiOnpurchase", 1);
 						autoclickerPopUp.SetActive (true);
 						specialDealPopUpIAP.SetActive(true);
 						for(int i=0;i<specialDealPopUpLabel.Length;i++)
